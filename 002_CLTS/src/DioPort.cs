@@ -1,0 +1,455 @@
+using System;
+using System.Net;
+using System.IO;
+using System.Net.Sockets;
+using System.Net.NetworkInformation;
+using System.Threading;
+using System.Windows.Forms;
+using System.Text.RegularExpressions;
+using System.Text;
+
+namespace CLTS
+{
+    // Socket 컨트롤 클래스
+    public class DioPort
+    {
+        private const string TASK                    = "Dio";     // Dio 스레드 이름
+        private const int    CONSTRCVSIZE            = 100;       // 리드 버퍼 크기
+
+        private Socket socket;                          //Socket    0623 121
+        private Thread        m_Th = null;              // Thread
+        private bool          m_isRunning   = false;    // Main Loop 실행중
+        private bool          m_Connecting  = false;    // GW 접속 상태
+        public TcpClient      m_Tcpc = null;            // TCP/IP Client
+        private NetworkStream m_Stream = null;          // TCP(UDP) Stream  m_server.m_Tcpc.GetStream()
+
+        private string  m_ServerIP;                     // 서버(메인 S/W) IP 어드레스
+        private int     m_ServerPort = 0;             // 서버(메인 S/W)
+
+		private string strLogMsg = "";
+
+        private int           intRcvSize = 128;		// 리드 버퍼 크기
+        private string        strRcvBuf;
+
+        IPEndPoint iep;
+
+        LogManage log = new LogManage();
+
+        //////////////////////////////////////////////////////////////////////////////////
+        // 서버 수신 처리 및 HMI 로 에코처리를 위한 스레드
+        //////////////////////////////////////////////////////////////////////////////////
+        // 생성자    
+        public DioPort()
+        {
+            EventTrans.transHmiDio += HmiRecv;
+        }
+
+        // 소멸자
+        ~DioPort()
+        {
+            this.Stop();
+        }
+
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  :  DioPort
+        // 프로시저 용도  :  DioPort를 Socket으로 선언
+        // 작업 대상내역  :  Initialize
+        // 수정     001  :  1.1.2
+        //----------------------------------------------------------------------------------------
+        public DioPort(Socket socket)
+        {
+            this.socket = socket;
+        }
+
+        //////////////////////////////////////////////////////////////////////////////////
+        // 멤버 함수
+        //////////////////////////////////////////////////////////////////////////////////
+
+        public bool Start(string IPAddr, int PortNo)
+        {
+            try
+            {
+                if (m_isRunning)
+                {
+                    return(false);
+                }
+
+            // 통신 Stream 설정
+
+                this.m_ServerIP = IPAddr;
+                this.m_ServerPort   = PortNo;
+
+                this.m_Th = new Thread(new ThreadStart(this.SocketConn));  
+                m_Th.IsBackground = true; 
+                this.m_Th.Start();
+
+                this.m_isRunning = true;
+                return(true);
+            }
+
+            catch(System.Exception Exp)
+            {
+                strLogMsg = "Dio 통신 스레드 시작 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+
+                return(false);
+            }
+        }
+
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  :  Stop
+        // 프로시저 용도  :  Dio 중지
+        // 작업 대상내역  :  Stop
+        // 수정     001  :  1.1.2
+        //----------------------------------------------------------------------------------------
+        public bool Stop()
+        {
+            if (this.socket != null)
+            {
+                this.socket.Close();
+            }  
+
+
+            if (this.m_Stream != null)
+            {
+                this.m_Stream.Close();
+                this.m_Stream = null;
+            }
+
+
+            if (this.m_Tcpc != null)
+            {
+                this.m_Tcpc.Close();
+                this.m_Tcpc = null;
+            }
+
+
+            if (this.m_Th != null)
+            {
+                this.m_Th.Abort();
+                this.m_Th = null;
+            }
+
+            if (this.m_isRunning == false)
+            {
+                return(false);
+            }
+            return(true);
+        }
+        
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  : SocketClose()
+        // 프로시저 용도  : Dio Socket통신 연결 종료
+        // 작업 대상내역  : SocketClose()
+        // 수정     001  : 0623 121
+        //----------------------------------------------------------------------------------------
+        public bool SocketClose()
+        {
+            try
+            {
+                if (socket.Connected)
+                {
+                    socket.Close();
+                }
+                if (this.m_Tcpc != null)
+                {
+                    m_Tcpc.Close();
+                    this.m_Tcpc = null;
+                }
+
+                if (this.m_Stream != null)
+                {
+                    this.m_Stream.Close();
+                    this.m_Stream = null;
+                }
+
+                strLogMsg = "Dio 소켓 종료!!";
+                log.LogWrite(TASK,strLogMsg);
+
+                Common.bDioStat = false;
+                this.m_Connecting = false;
+                this.m_isRunning = false;
+
+                log.AlarmMsg("2010");
+            }
+
+            catch (System.Exception Exp)
+            {
+                strLogMsg = "Dio 통신 Socket 종료 Exception Message[" + Exp.Message.ToString()
+                    + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+            }
+            return true;
+        }
+
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  : SocketConn
+        // 프로시저 용도  : Dio Socket통신 재연결
+        // 작업 대상내역  : Socket통신을 재연결
+        // 수정     001  : 0623 121
+        //----------------------------------------------------------------------------------------
+        public void SocketConn()
+        {
+            if(m_Connecting)
+            {
+                return;
+            }
+
+            m_Connecting = true;
+
+            while (true)
+            {
+                try
+                {
+                    strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 시도";
+                    log.LogWrite(TASK,strLogMsg);
+                    HmiSend(strLogMsg);
+
+
+                    socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    socket.Connect(m_ServerIP, m_ServerPort);
+
+                    strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 성공";
+                    log.LogWrite(TASK,strLogMsg);
+                    log.AlarmMsg("2016");
+
+                    Common.bDioStat = true;
+
+                    Thread m_Thread = new Thread(new ThreadStart(DioRecv));
+                    m_Thread.IsBackground = true;
+                    m_Thread.Start();
+
+                    break;
+                }
+                catch (System.Exception Exp)
+                {
+                    strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + Exp.Message + "]";
+                    log.LogErrorWrite(TASK,strLogMsg);
+                    Common.bDioStat = false;
+                    Thread.Sleep(1000);
+                    continue;
+                }
+            }
+
+            m_Connecting = false;
+        }
+
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  : SocketConn
+        // 프로시저 용도  : Dio Socket통신 재연결
+        // 작업 대상내역  : Socket통신을 재연결
+        // 수정     001  : 0623 121
+        //----------------------------------------------------------------------------------------
+        public bool SocketConn(int intFlag)
+        {   
+            return false;
+        }
+        
+        public bool SocketSend(string sndMsg)
+        {
+            int intSndMsgSize = sndMsg.Length;
+			
+            byte[] sndBytes = new byte[intSndMsgSize];
+            sndBytes.Initialize();
+
+            if(socket.Connected)
+            {
+                sndBytes = Encoding.Default.GetBytes(sndMsg);
+				
+                try
+                {
+                    socket.Send(sndBytes);
+
+                    return true;
+                }
+                catch(System.Exception Exp)
+                {
+                    strLogMsg = "Dio송신 Exception Message[" + Exp.Message.ToString()
+                        + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                    log.LogErrorWrite(TASK,strLogMsg);
+                    HmiSend(strLogMsg);
+                    this.SocketClose();
+                    Thread.Sleep(CONSTRCVSIZE);
+                    this.SocketConn();
+                }
+            }
+			
+            return(false);
+        }
+//------------------------------------------------------
+
+        public void DioRecv()
+        {
+            try
+            {
+                while (socket.Connected)
+                {
+                    byte[] recvBytes = new byte[intRcvSize];
+                    Int32 bytes;
+                    Int32 recvSumByte = 0;
+
+                    byte[] temp = new byte[intRcvSize];
+
+                    while (true)
+                    {
+
+                        bytes = socket.Receive(temp, 1, SocketFlags.None);
+                        Buffer.BlockCopy(temp, 0, recvBytes, recvSumByte, bytes);
+
+                        if (Convert.ToChar(recvBytes[recvSumByte]) == '!')
+                            break;
+                        else
+                        {
+                            recvSumByte = recvSumByte + bytes;
+                        }
+                    }
+
+                    string strRecMsg = string.Empty;
+                    strRecMsg = Encoding.Default.GetString(recvBytes, 0, 23);
+
+                    if (Convert.ToChar(recvBytes[2]) == '7')
+                    {
+                        strRecMsg = Encoding.Default.GetString(recvBytes, 2, 2);
+                        
+                        this.LogSend(strRecMsg);
+
+                        lock (this)
+                        {
+                            Common.intDio = Convert.ToInt32(strRecMsg, 16);
+                        }
+
+                        Common.intDioRcvCnt = 0;
+                    }
+                }
+            }
+            catch (SocketException Exp)
+            {
+                strLogMsg = "Dio수신 SocketException Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+                this.SocketClose();
+                Thread.Sleep(CONSTRCVSIZE);
+                this.SocketConn();
+            }
+            catch (System.IO.IOException Exp)
+            {
+                strLogMsg = "Dio수신 IOException Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+                this.SocketClose();
+                Thread.Sleep(CONSTRCVSIZE);
+                this.SocketConn();
+            }
+            catch (System.Exception Exp)
+            {
+                strLogMsg = "Dio수신 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+            }
+        }
+//------------------------------------------------------
+
+        public void RcvMsgEdit(int intReadSize, string strRcvMsg)    // 읽은 바이트, 읽은 문자
+        {
+            int count = 0;
+            int offset = 0;
+
+            try
+            {
+                if (intReadSize < intRcvSize)
+                {
+                    strRcvBuf = "";
+                    intRcvSize = CONSTRCVSIZE;
+
+                    return;
+                }
+
+                if (strRcvMsg.IndexOf("m") == -1)
+                {
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("."), strRcvMsg.IndexOf(".") + 12);
+                }
+                else
+                {
+                    strRcvMsg = strRcvMsg.Substring(strRcvMsg.IndexOf("m"), strRcvMsg.IndexOf("m") + 12);
+                }
+
+                strRcvMsg = Regex.Replace(strRcvMsg, @"\D", "");
+
+                lock (this)
+                {
+                    Common.intDio = Convert.ToInt32(strRcvMsg);
+                }
+                
+                Common.intDioRcvCnt = 0;
+
+                strRcvBuf = strRcvBuf + strRcvMsg;
+
+                byte[] byteMsg;
+                byteMsg = new byte[intReadSize];
+                byteMsg = Encoding.Default.GetBytes(strRcvBuf);
+
+                if (byteMsg.Length >= count)
+                {
+                    string strMsg;
+                    strMsg = "";
+
+                    byte[] byteResult;
+                    byteResult = new byte[count];
+
+                    strMsg = Encoding.Default.GetString(byteMsg, offset, count);
+                    byteResult = Encoding.Default.GetBytes(strMsg);
+
+                    this.HmiSend(strMsg, byteResult);
+                }
+                else
+                {
+                    intRcvSize = count - byteMsg.Length;
+                }
+
+                Thread.Sleep(300);
+            }
+            catch (System.Exception Exp)
+            {
+                strRcvBuf = "";
+                strLogMsg = "Dio수신편집 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
+                log.LogErrorWrite(TASK,strLogMsg);
+            }
+        }
+//------------------------------------------------------
+        //----------------------------------------------------------------------------------------
+        // 프로시저 명칭  :  HmiRecv
+        // 프로시저 용도  :  HMI에서 수신한 내역을 Socket으로 전달
+        // 작업 대상내역  :  HmiRecv
+        // 수정     001  :  0623 121s
+        //----------------------------------------------------------------------------------------
+        public void HmiRecv(TransEventArgs args)
+        {
+            string strMsg = args.TransMsg;
+            
+            SocketSend(strMsg);
+        }
+
+//------------------------------------------------------
+
+        /// <summary>
+        /// HMI에 값을 넘김
+        /// </summary>
+        /// <param name="strMsg"></param>
+        /// <param name="bytMsg"></param>
+        public void HmiSend(string strMsg, byte[] bytMsg)
+        {
+            EventTrans.OnTransDioHmi(new TransEventArgs(){ TransMsg = strMsg, TransByte = bytMsg });
+        }
+
+        /// <summary>
+        /// HMI에 값을 넘김
+        /// </summary>
+        /// <param name="strMsg"></param>
+        public void HmiSend(string strMsg)
+        {
+            EventTrans.OnTransDioHmi(new TransEventArgs(){ TransMsg = strMsg });
+        }
+
+        public void LogSend(string strMsg)
+        {
+            EventTrans.OnTransDioLog(new TransEventArgs() { TransMsg = strMsg });
+        }
+    }
+}
