@@ -17,7 +17,7 @@ using System.Text;
 
 namespace CLTS
 {
-	public class SocketClient
+	public class SocketClient : IChatPeer
 	{
 		#region 멤버변수 선언
 		private const string TASK = "TCP";

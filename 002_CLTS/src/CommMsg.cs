@@ -557,4 +557,282 @@ namespace CLTS
         }
     }
     #endregion
+    #region [ 크레인 실적 송신 공통 헤더 ]
+    /// <summary>
+    /// 권상/권하 실적, 지시 요청, 고장, 모드, 위치 송신 전문의 공통 헤더(70): 전문ID(7), 전송일자(10),
+    /// 전송시간(8), 송신시스템(1), 전문데이터 길이(4, 본문 길이를 0으로 채움), 여유영역(40).
+    /// </summary>
+    public class TcSndHead
+    {
+        public string strHeader         = "";
+        public string strRiseDate       = "";
+        public string strRiseTime       = "";
+        public string strSystem         = "";
+        public string strLen            = "";
+        public string strFiller         = "";
+
+        public string EQP_CD            = "";
+
+        /// <summary>
+        /// 본문 앞에 공통 헤더를 붙인다
+        /// </summary>
+        protected string TcEdit(string strPackage)
+        {
+            string strHead = "";
+            strHead += this.strHeader.PadRight(7);     //전문ID
+            strHead += strRiseDate.PadRight(10);       //송신일자
+            strHead += strRiseTime.PadRight(8);        //송신시간
+            strHead += strSystem.PadRight(1);          //송신시스템
+            strLen   = strPackage.Length.ToString();
+            strHead += strLen.PadLeft(4, '0');         //전문데이터 길이
+            strHead += strFiller.PadLeft(40);          //여유영역
+            return strHead + strPackage;
+        }
+
+        public virtual void TcClear()
+        {
+            this.strHeader      = "";
+            this.strRiseDate    = "";
+            this.strRiseTime    = "";
+            this.strSystem      = "";
+            this.strLen         = "";
+            this.strFiller      = "";
+            this.EQP_CD         = "";
+        }
+    }
+    #endregion
+
+    #region [ 권상 실적 ]
+    /// <summary>
+    /// 본문 130: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18) UP_LOAD_LOC(8) UP_DAN(3)
+    /// UP_CVRING_ALW(7) UP_CSW_ALW(5) UP_HEIT(5) OHC_CR_INDI_DT(14) OHC_INDI_CVRING_ALW(7)
+    /// OHC_INDI_CSW_ALW(5) OHC_UP_LOC_MOVE_ST_DT(14) OHC_UP_LOC_MOVE_ED_DT(14) OHC_UP_OP_DT(14)
+    /// </summary>
+    public class TcSndPickUp : TcSndHead
+    {
+        public string HNDL_MODE             = "";
+        public string OP_TP                 = "";
+        public string SCHE_CD               = "";
+        public string CR_OP_INDI_ID         = "";
+        public string UP_LOAD_LOC           = "";
+        public string UP_DAN                = "";
+        public string UP_CVRING_ALW         = "";
+        public string UP_CSW_ALW            = "";
+        public string UP_HEIT               = "";
+        public string OHC_CR_INDI_DT        = "";
+        public string OHC_INDI_CVRING_ALW   = "";
+        public string OHC_INDI_CSW_ALW      = "";
+        public string OHC_UP_LOC_MOVE_ST_DT = "";
+        public string OHC_UP_LOC_MOVE_ED_DT = "";
+        public string OHC_UP_OP_DT          = "";
+
+        public string TcEdit()
+        {
+            string strPackage = "";
+            strPackage += EQP_CD.PadRight(6);                   // 전송대상기
+            strPackage += HNDL_MODE.PadRight(1);                // 핸들링모드
+            strPackage += OP_TP.PadRight(1);                    // 작업구분
+            strPackage += SCHE_CD.PadRight(8);                  // 작업 번호
+            strPackage += CR_OP_INDI_ID.PadRight(18);           // 작업지시 ID
+            strPackage += UP_LOAD_LOC.PadRight(8);              // 권상 위치
+            strPackage += UP_DAN.PadRight(3);                   // 권상 단
+            strPackage += UP_CVRING_ALW.PadLeft(7, '0');        // 권상 주행 좌표
+            strPackage += UP_CSW_ALW.PadLeft(5, '0');           // 권상 횡행 좌표
+            strPackage += UP_HEIT.PadLeft(5, '0');              // 권상 높이
+            strPackage += OHC_CR_INDI_DT.PadRight(14);          // 지시 수신 일시
+            strPackage += OHC_INDI_CVRING_ALW.PadLeft(7, '0');  // 지시 수신 주행 좌표
+            strPackage += OHC_INDI_CSW_ALW.PadLeft(5, '0');     // 지시 수신 횡행 좌표
+            strPackage += OHC_UP_LOC_MOVE_ST_DT.PadRight(14);   // 권상 이동 시작 일시
+            strPackage += OHC_UP_LOC_MOVE_ED_DT.PadRight(14);   // 권상 이동 종료 일시
+            strPackage += OHC_UP_OP_DT.PadRight(14);            // 권상 일시
+            return TcEdit(strPackage);
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
+            this.UP_LOAD_LOC = this.UP_DAN = this.UP_CVRING_ALW = this.UP_CSW_ALW = this.UP_HEIT = "";
+            this.OHC_CR_INDI_DT = this.OHC_INDI_CVRING_ALW = this.OHC_INDI_CSW_ALW = "";
+            this.OHC_UP_LOC_MOVE_ST_DT = this.OHC_UP_LOC_MOVE_ED_DT = this.OHC_UP_OP_DT = "";
+        }
+    }
+    #endregion
+
+    #region [ 권하 실적 ]
+    /// <summary>
+    /// 본문 104: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18) DOWN_LOAD_LOC(8) DOWN_DAN(3)
+    /// DOWN_CVRING_ALW(7) DOWN_CSW_ALW(5) DOWN_HEIT(5) OHC_DOWN_LOC_MOVE_ST_DT(14)
+    /// OHC_DOWN_LOC_MOVE_ED_DT(14) OHC_DOWN_OP_DT(14)
+    /// </summary>
+    public class TcSndPut : TcSndHead
+    {
+        public string HNDL_MODE                 = "";
+        public string OP_TP                     = "";
+        public string SCHE_CD                   = "";
+        public string CR_OP_INDI_ID             = "";
+        public string DOWN_LOAD_LOC             = "";
+        public string DOWN_DAN                  = "";
+        public string DOWN_CVRING_ALW           = "";
+        public string DOWN_CSW_ALW              = "";
+        public string DOWN_HEIT                 = "";
+        public string OHC_DOWN_LOC_MOVE_ST_DT   = "";
+        public string OHC_DOWN_LOC_MOVE_ED_DT   = "";
+        public string OHC_DOWN_OP_DT            = "";
+
+        public string TcEdit()
+        {
+            string strPackage = "";
+            strPackage += EQP_CD.PadRight(6);                   // 전송대상기
+            strPackage += HNDL_MODE.PadRight(1);                // 핸들링모드
+            strPackage += OP_TP.PadRight(1);                    // 작업구분 4:권하 5:강제권하
+            strPackage += SCHE_CD.PadRight(8);                  // 작업 번호
+            strPackage += CR_OP_INDI_ID.PadRight(18);           // 작업지시 ID
+            strPackage += DOWN_LOAD_LOC.PadRight(8);            // 권하 위치
+            strPackage += DOWN_DAN.PadRight(3);                 // 권하 단
+            strPackage += DOWN_CVRING_ALW.PadLeft(7, '0');      // 권하 주행 좌표
+            strPackage += DOWN_CSW_ALW.PadLeft(5, '0');         // 권하 횡행 좌표
+            strPackage += DOWN_HEIT.PadLeft(5, '0');            // 권하 높이
+            strPackage += OHC_DOWN_LOC_MOVE_ST_DT.PadRight(14); // 권하 이동 시작 일시
+            strPackage += OHC_DOWN_LOC_MOVE_ED_DT.PadRight(14); // 권하 이동 종료 일시
+            strPackage += OHC_DOWN_OP_DT.PadRight(14);          // 권하 일시
+            return TcEdit(strPackage);
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
+            this.DOWN_LOAD_LOC = this.DOWN_DAN = this.DOWN_CVRING_ALW = this.DOWN_CSW_ALW = this.DOWN_HEIT = "";
+            this.OHC_DOWN_LOC_MOVE_ST_DT = this.OHC_DOWN_LOC_MOVE_ED_DT = this.OHC_DOWN_OP_DT = "";
+        }
+    }
+    #endregion
+
+    #region [ 작업지시 요청 ]
+    /// <summary>
+    /// 본문 46: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18) CUR_CROSS_CRD(7) CUR_FORWARD_CRD(5)
+    /// </summary>
+    public class TcSndJisi : TcSndHead
+    {
+        public string HNDL_MODE         = "";
+        public string OP_TP             = "";
+        public string SCHE_CD           = "";
+        public string CR_OP_INDI_ID     = "";
+        public string CUR_CROSS_CRD     = "";
+        public string CUR_FORWARD_CRD   = "";
+
+        public string TcEdit()
+        {
+            string strPackage = "";
+            strPackage += EQP_CD.PadRight(6);               // 전송대상기
+            strPackage += HNDL_MODE.PadRight(1);            // 핸들링모드
+            strPackage += OP_TP.PadRight(1);                // 요청구분 1:권상 3:권하 W:대기 9:초기
+            strPackage += SCHE_CD.PadRight(8);              // 작업 번호
+            strPackage += CR_OP_INDI_ID.PadRight(18);       // 작업지시 ID
+            strPackage += CUR_CROSS_CRD.PadLeft(7, '0');    // 현재 주행 좌표
+            strPackage += CUR_FORWARD_CRD.PadLeft(5, '0');  // 현재 횡행 좌표
+            return TcEdit(strPackage);
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
+            this.CUR_CROSS_CRD = this.CUR_FORWARD_CRD = "";
+        }
+    }
+    #endregion
+
+    #region [ 고장 등록/복구 ]
+    /// <summary>
+    /// 본문 25: EQP_CD(6) PROB_STATUS(1) YD_EQP_PAUSE_CODE(4) YD_EQP_TRBL_RCVR_DT(14)
+    /// </summary>
+    public class TcSndFault : TcSndHead
+    {
+        public string PROB_STATUS           = "";
+        public string YD_EQP_PAUSE_CODE     = "";
+        public string YD_EQP_TRBL_RCVR_DT   = "";
+
+        public string TcEdit()
+        {
+            string strPackage = "";
+            strPackage += EQP_CD.PadRight(6);               // 전송대상기
+            strPackage += PROB_STATUS.PadRight(1);          // 설비상태 B:고장 R:정상
+            strPackage += YD_EQP_PAUSE_CODE.PadRight(4);    // 정지 코드
+            strPackage += YD_EQP_TRBL_RCVR_DT.PadRight(14); // 고장/복구 일시
+            return TcEdit(strPackage);
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.PROB_STATUS = this.YD_EQP_PAUSE_CODE = this.YD_EQP_TRBL_RCVR_DT = "";
+        }
+    }
+    #endregion
+
+    #region [ ON/OFF LINE 모드 ]
+    /// <summary>
+    /// 본문 7: EQP_CD(6) HNDL_MODE(1)
+    /// </summary>
+    public class TcSndMode : TcSndHead
+    {
+        public string HNDL_MODE = "";
+
+        public string TcEdit()
+        {
+            return TcEdit(EQP_CD.PadRight(6) + HNDL_MODE.PadRight(1));   // 전송대상기, 1:ON 2:OFF
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.HNDL_MODE = "";
+        }
+    }
+    #endregion
+
+    #region [ 크레인 위치 ]
+    /// <summary>
+    /// 본문 18: EQP_CD(6) CUR_CROSS_CRD(7) CUR_FORWARD_CRD(5)
+    /// </summary>
+    public class TcSndCranePosi : TcSndHead
+    {
+        public string CUR_CROSS_CRD     = "";
+        public string CUR_FORWARD_CRD   = "";
+
+        public string TcEdit()
+        {
+            return TcEdit(EQP_CD.PadRight(6) + CUR_CROSS_CRD.PadLeft(7, '0') + CUR_FORWARD_CRD.PadLeft(5, '0'));
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.CUR_CROSS_CRD = this.CUR_FORWARD_CRD = "";
+        }
+    }
+    #endregion
+
+    #region [ PLC 자동모드 권상완료, 지시 에러 권하완료 ]
+    /// <summary>
+    /// 본문 6: EQP_CD(6). 화면은 초기화(TcClear)만 한다.
+    /// </summary>
+    public class TcSndAutoPickUp : TcSndHead
+    {
+        public string TcEdit()
+        {
+            return TcEdit(EQP_CD.PadRight(6));
+        }
+    }
+
+    public class TcSndPutTrouble : TcSndHead
+    {
+        public string TcEdit()
+        {
+            return TcEdit(EQP_CD.PadRight(6));
+        }
+    }
+    #endregion
 }

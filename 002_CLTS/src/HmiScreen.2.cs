@@ -102,7 +102,7 @@ namespace CLTS
     public DyPort GySs           = new DyPort();           //SOCKET DY
     public DzPort GzSs           = new DzPort();           //SOCKET DZ
     public DioPort GDioSs        = new DioPort();          //SOCKET DIO
-    public IChatPeer SerSs       = new TcpYard();          //YARD 서버 통신 소켓
+    public IChatPeer SerSs       = new SocketClient();          //YARD 서버 통신 소켓
     public IChatPeer PlcSs       = new PlcPort();          //SB 무선 PLC 통신 port
     public IChatPeer PlcCDSs     = new PlcCollisionDetection();  //후육장시스템 반송용 충돌방지 감지용
     

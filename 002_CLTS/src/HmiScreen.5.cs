@@ -379,7 +379,7 @@ namespace CLTS
         private void Req_Init_Info()
         {
             string inip;
-            inip = "172.29.72.31";
+            inip = System.Configuration.ConfigurationManager.AppSettings["DB_SERVER_IP"];
             if (initIn.Req_InitInfo(inip))
             {
                 this.btnINIT_INFO.BackColor = Color.LawnGreen;

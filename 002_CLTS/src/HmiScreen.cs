@@ -9,9 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Microsoft.Win32;
-using PassDLL;
-
-using DBConn;
 
 namespace CLTS
 {

@@ -96,7 +96,7 @@ namespace CLTS
         public bool Req_InitInfo(string strServerIp)
         {        
            string  ip_address;
-           string  ip_part = "172";
+           string  ip_part = System.Configuration.ConfigurationManager.AppSettings["PC_IP_PART"];
            int     i = 0;
 
 
