@@ -27,7 +27,7 @@ namespace CLTS
 		private const int CONSTRCVSIZE = 100;
 
         //Socket Receive Header
-        private const string HEADER1 = "CM1BP";        //HMI 서버 Header
+        private const string HEADER1 = "YHPCS";        //HMI 서버 Header
         private const string HEADER2 = "SSCRN";       //호기별 서버 Header
 
         private Thread m_Th;

@@ -232,7 +232,7 @@ namespace CLTS
 
         //권하 위반 타이머 시작
         timer3.Interval = 3000;          // 3초에 
-        timer3.Enabled  = false;         // false 한다
+        timer3.Enabled  = true;
 
       }
       catch (Exception ex)
@@ -414,6 +414,7 @@ namespace CLTS
                 disp = delegate
                 {
                   DataClear();
+                  jisi.TcEdit(tcJisi);
                   JisiDisp();
                   DisplayCraneLocation();
                   Set_LogicAddress_Color();

@@ -182,7 +182,7 @@ namespace CLTS
                 addr = "        ";
             }
 
-            int zone_sq = SeekMachineZone(dum);
+            int zone_sq = SeekMachineZone(addr);
 
             if (zone_sq != -1)
             {
