@@ -24,7 +24,7 @@ namespace Plant
 		public Action<string> Print = delegate { };
 
 		private readonly List<TcpListener> listeners = new List<TcpListener>();
-		private volatile NetworkStream yard;
+		private readonly List<NetworkStream> yards = new List<NetworkStream>();
 		private volatile bool running = true;
 
 		public void Start(int yardPort, int dxPort, int dyPort, int dzPort, int dioPort, int plcPort)
@@ -43,23 +43,25 @@ namespace Plant
 			foreach (TcpListener l in listeners) l.Stop();
 		}
 
-		public bool YardConnected
+		public int YardClients
 		{
-			get { return yard != null; }
+			get { lock (yards) return yards.Count; }
 		}
 
 		/// <summary>
-		/// 야드 서버 → 화면: 헤더(30)를 붙여 보낸다
+		/// 야드 서버 → 접속한 화면들: 헤더(30)를 붙여 보낸다
 		/// </summary>
 		public string SendYard(string id, string system, string body)
 		{
 			DateTime now = DateTime.Now;
 			string frame = id.PadRight(7) + now.ToString("yyyy/MM/dd") + now.ToString("HH:mm:ss") + system.PadRight(1).Substring(0, 1)
 				+ Encoding.UTF8.GetByteCount(body).ToString("0000") + body;
-			NetworkStream s = yard;
-			if (s == null) throw new InvalidOperationException("화면이 접속하지 않았습니다");
 			byte[] b = Encoding.UTF8.GetBytes(frame);
-			s.Write(b, 0, b.Length);
+			lock (yards)
+			{
+				if (yards.Count == 0) throw new InvalidOperationException("화면이 접속하지 않았습니다");
+				foreach (NetworkStream s in yards) s.Write(b, 0, b.Length);
+			}
 			Print("YARD 송신 [" + frame + "]");
 			return frame;
 		}
@@ -92,7 +94,7 @@ namespace Plant
 
 		private void Yard(NetworkStream s)
 		{
-			yard = s;
+			lock (yards) yards.Add(s);
 			string buf = "";
 			byte[] b = new byte[4096];
 			try
@@ -115,7 +117,7 @@ namespace Plant
 			}
 			finally
 			{
-				if (yard == s) yard = null;
+				lock (yards) yards.Remove(s);
 			}
 		}
 
