@@ -672,14 +672,14 @@ namespace CLTS
             {
                 if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 설정하시겠습니까?", "I/L 설정", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Convert.ToInt32(strNo), 1);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), 1);
                 }
             }
             else if (lblIL[Convert.ToInt32(strNo)].BackColor == System.Drawing.Color.DarkOrange)
             {
                 if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 해제하시겠습니까?", "I/L 해제", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Convert.ToInt32(strNo), 2);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), 2);
                 }
             }
         }

@@ -248,17 +248,17 @@ namespace CLTS
             onoff.strRiseTime = TimeToString();
             onoff.strSystem = "I";
             onoff.EQP_CD = strCraneNo;
-            onoff.IL_EQP_CD = initIn.btnMach_name[index];
+            onoff.IL_EQP_CD = initIn.IL_EQP_CD[index];
             
 			if(req_gbn == 1)
 			{
 				onoff.LOCK_CODE = "L";
-                msgSet(btnKeyIL[index].Text + " 인터락설정 요청하였습니다", "L");
+                msgSet(initIn.mach_name[index] + " 인터락설정 요청하였습니다", "L");
 			}
 			else
 			{
 				onoff.LOCK_CODE = "R";
-                msgSet(btnKeyIL[index].Text + " 인터락해제 요청하였습니다", "L");
+                msgSet(initIn.mach_name[index] + " 인터락해제 요청하였습니다", "L");
 			}
 
            string strSendMsg = onoff.TcEdit();

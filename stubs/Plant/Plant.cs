@@ -103,7 +103,13 @@ namespace Plant
 				while ((n = s.Read(b, 0, b.Length)) > 0)
 				{
 					buf += Encoding.UTF8.GetString(b, 0, n);
-					// 화면 송신 전문: 헤더 70(길이는 26~29) + 본문
+					// 화면 송신 전문: 헤더 70(길이는 26~29) + 본문. 전문이 아닌 글(모니터에서 입력한 것)은 그대로
+					if (!buf.StartsWith("YHPC"))
+					{
+						Add(YardReceived, buf);
+						Print("YARD 수신 [" + buf + "]");
+						buf = "";
+					}
 					while (buf.Length >= 70)
 					{
 						int len;

@@ -121,6 +121,25 @@ namespace CLTS.Tests
 		}
 
 		/// <summary>
+		/// 다른 HmiScreen 과 그 포트들이 EventTrans 에 건 처리기를 뗀다
+		/// </summary>
+		public static void Forget(HmiScreen other)
+		{
+			if (other == null) return;
+			List<object> owners = new List<object> { other };
+			foreach (string port in new[] { "SerSs", "PlcSs", "PlcCDSs", "GxSs", "GySs", "GzSs", "GDioSs" })
+				owners.Add(typeof(HmiScreen).GetField(port).GetValue(other));
+			foreach (FieldInfo f in typeof(EventTrans).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+			{
+				Delegate d = f.GetValue(null) as Delegate;
+				if (d == null) continue;
+				foreach (Delegate h in d.GetInvocationList())
+					if (owners.Contains(h.Target)) d = Delegate.Remove(d, h);
+				f.SetValue(null, d);
+			}
+		}
+
+		/// <summary>
 		/// 야드 서버 프레임(헤더 30 + 본문)을 SocketClient 처럼 화면의 수신 경로로 넘긴다
 		/// </summary>
 		public static void Frame(string id, string system, string body)
