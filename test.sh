@@ -10,6 +10,9 @@ out=tests/CLTS.Tests/bin/Release/net48
 # 테스트는 실행기의 AppDomain 에서 돌며 그 설정(프로그램의 App.config 와 같은 값)을 읽는다
 cp -r "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/. "$out/"
 cp "$out/CLTS.Tests.dll.config" "$out/xunit.console.exe.config"
+# 이 PC 주소의 앞 세 자리 (stubs/db/start.sh 가 CR_IP 로 넣은 주소와 같게)
+prefix=$(hostname -I | awk '{print substr($1, 1, 3)}')
+sed -i "s|key=\"PC_IP_PART\" value=\"[^\"]*\"|key=\"PC_IP_PART\" value=\"$prefix\"|" "$out/xunit.console.exe.config" "$out/CLTS.exe.config"
 # 결과 요약이 나오면 끝낸다: 화면의 소켓 스레드가 남아 Mono 가 스스로 끝나지 않을 때가 있다
 log=/tmp/clts-tests.log
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$out/xunit.console.exe" "$out/CLTS.Tests.dll" -noshadow -noappdomain > "$log" 2>&1 &

@@ -51,8 +51,18 @@ namespace Plant
 		/// <summary>
 		/// 야드 서버 → 접속한 화면들: 헤더(30)를 붙여 보낸다
 		/// </summary>
+		/// <summary>
+		/// 수신 전문별 본문 길이 (README): 짧은 본문은 공백으로 채운다
+		/// </summary>
+		static readonly Dictionary<string, int> BodyLength = new Dictionary<string, int>
+		{
+			{ "YHPCS01", 252 }, { "YHPCS02", 6 }, { "YHPCS03", 71 }, { "YHPCS04", 14 }, { "YHPCS05", 12 }, { "YHPCS06", 54 }
+		};
+
 		public string SendYard(string id, string system, string body)
 		{
+			int len;
+			if (BodyLength.TryGetValue(id, out len)) body = body.PadRight(len);
 			DateTime now = DateTime.Now;
 			string frame = id.PadRight(7) + now.ToString("yyyy/MM/dd") + now.ToString("HH:mm:ss") + system.PadRight(1).Substring(0, 1)
 				+ Encoding.UTF8.GetByteCount(body).ToString("0000") + body;
