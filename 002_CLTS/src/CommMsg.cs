@@ -602,18 +602,44 @@ namespace CLTS
     }
     #endregion
 
+    #region [ 작업 실적/요청 공통 ]
+    /// <summary>
+    /// 권상/권하 실적과 작업지시 요청의 본문 앞부분: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18)
+    /// </summary>
+    public class TcSndWork : TcSndHead
+    {
+        public string HNDL_MODE         = "";
+        public string OP_TP             = "";
+        public string SCHE_CD           = "";
+        public string CR_OP_INDI_ID     = "";
+
+        protected string WorkEdit()
+        {
+            string strPackage = "";
+            strPackage += EQP_CD.PadRight(6);               // 전송대상기
+            strPackage += HNDL_MODE.PadRight(1);            // 핸들링모드
+            strPackage += OP_TP.PadRight(1);                // 작업구분
+            strPackage += SCHE_CD.PadRight(8);              // 작업 번호
+            strPackage += CR_OP_INDI_ID.PadRight(18);       // 작업지시 ID
+            return strPackage;
+        }
+
+        public override void TcClear()
+        {
+            base.TcClear();
+            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
+        }
+    }
+    #endregion
+
     #region [ 권상 실적 ]
     /// <summary>
     /// 본문 130: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18) UP_LOAD_LOC(8) UP_DAN(3)
     /// UP_CVRING_ALW(7) UP_CSW_ALW(5) UP_HEIT(5) OHC_CR_INDI_DT(14) OHC_INDI_CVRING_ALW(7)
     /// OHC_INDI_CSW_ALW(5) OHC_UP_LOC_MOVE_ST_DT(14) OHC_UP_LOC_MOVE_ED_DT(14) OHC_UP_OP_DT(14)
     /// </summary>
-    public class TcSndPickUp : TcSndHead
+    public class TcSndPickUp : TcSndWork
     {
-        public string HNDL_MODE             = "";
-        public string OP_TP                 = "";
-        public string SCHE_CD               = "";
-        public string CR_OP_INDI_ID         = "";
         public string UP_LOAD_LOC           = "";
         public string UP_DAN                = "";
         public string UP_CVRING_ALW         = "";
@@ -628,12 +654,7 @@ namespace CLTS
 
         public string TcEdit()
         {
-            string strPackage = "";
-            strPackage += EQP_CD.PadRight(6);                   // 전송대상기
-            strPackage += HNDL_MODE.PadRight(1);                // 핸들링모드
-            strPackage += OP_TP.PadRight(1);                    // 작업구분
-            strPackage += SCHE_CD.PadRight(8);                  // 작업 번호
-            strPackage += CR_OP_INDI_ID.PadRight(18);           // 작업지시 ID
+            string strPackage = WorkEdit();
             strPackage += UP_LOAD_LOC.PadRight(8);              // 권상 위치
             strPackage += UP_DAN.PadRight(3);                   // 권상 단
             strPackage += UP_CVRING_ALW.PadLeft(7, '0');        // 권상 주행 좌표
@@ -651,7 +672,6 @@ namespace CLTS
         public override void TcClear()
         {
             base.TcClear();
-            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
             this.UP_LOAD_LOC = this.UP_DAN = this.UP_CVRING_ALW = this.UP_CSW_ALW = this.UP_HEIT = "";
             this.OHC_CR_INDI_DT = this.OHC_INDI_CVRING_ALW = this.OHC_INDI_CSW_ALW = "";
             this.OHC_UP_LOC_MOVE_ST_DT = this.OHC_UP_LOC_MOVE_ED_DT = this.OHC_UP_OP_DT = "";
@@ -665,12 +685,8 @@ namespace CLTS
     /// DOWN_CVRING_ALW(7) DOWN_CSW_ALW(5) DOWN_HEIT(5) OHC_DOWN_LOC_MOVE_ST_DT(14)
     /// OHC_DOWN_LOC_MOVE_ED_DT(14) OHC_DOWN_OP_DT(14)
     /// </summary>
-    public class TcSndPut : TcSndHead
+    public class TcSndPut : TcSndWork
     {
-        public string HNDL_MODE                 = "";
-        public string OP_TP                     = "";
-        public string SCHE_CD                   = "";
-        public string CR_OP_INDI_ID             = "";
         public string DOWN_LOAD_LOC             = "";
         public string DOWN_DAN                  = "";
         public string DOWN_CVRING_ALW           = "";
@@ -682,12 +698,7 @@ namespace CLTS
 
         public string TcEdit()
         {
-            string strPackage = "";
-            strPackage += EQP_CD.PadRight(6);                   // 전송대상기
-            strPackage += HNDL_MODE.PadRight(1);                // 핸들링모드
-            strPackage += OP_TP.PadRight(1);                    // 작업구분 4:권하 5:강제권하
-            strPackage += SCHE_CD.PadRight(8);                  // 작업 번호
-            strPackage += CR_OP_INDI_ID.PadRight(18);           // 작업지시 ID
+            string strPackage = WorkEdit();                     // 작업구분 4:권하 5:강제권하
             strPackage += DOWN_LOAD_LOC.PadRight(8);            // 권하 위치
             strPackage += DOWN_DAN.PadRight(3);                 // 권하 단
             strPackage += DOWN_CVRING_ALW.PadLeft(7, '0');      // 권하 주행 좌표
@@ -702,7 +713,6 @@ namespace CLTS
         public override void TcClear()
         {
             base.TcClear();
-            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
             this.DOWN_LOAD_LOC = this.DOWN_DAN = this.DOWN_CVRING_ALW = this.DOWN_CSW_ALW = this.DOWN_HEIT = "";
             this.OHC_DOWN_LOC_MOVE_ST_DT = this.OHC_DOWN_LOC_MOVE_ED_DT = this.OHC_DOWN_OP_DT = "";
         }
@@ -713,23 +723,14 @@ namespace CLTS
     /// <summary>
     /// 본문 46: EQP_CD(6) HNDL_MODE(1) OP_TP(1) SCHE_CD(8) CR_OP_INDI_ID(18) CUR_CROSS_CRD(7) CUR_FORWARD_CRD(5)
     /// </summary>
-    public class TcSndJisi : TcSndHead
+    public class TcSndJisi : TcSndWork
     {
-        public string HNDL_MODE         = "";
-        public string OP_TP             = "";
-        public string SCHE_CD           = "";
-        public string CR_OP_INDI_ID     = "";
         public string CUR_CROSS_CRD     = "";
         public string CUR_FORWARD_CRD   = "";
 
         public string TcEdit()
         {
-            string strPackage = "";
-            strPackage += EQP_CD.PadRight(6);               // 전송대상기
-            strPackage += HNDL_MODE.PadRight(1);            // 핸들링모드
-            strPackage += OP_TP.PadRight(1);                // 요청구분 1:권상 3:권하 W:대기 9:초기
-            strPackage += SCHE_CD.PadRight(8);              // 작업 번호
-            strPackage += CR_OP_INDI_ID.PadRight(18);       // 작업지시 ID
+            string strPackage = WorkEdit();                 // 요청구분 1:권상 3:권하 W:대기 9:초기
             strPackage += CUR_CROSS_CRD.PadLeft(7, '0');    // 현재 주행 좌표
             strPackage += CUR_FORWARD_CRD.PadLeft(5, '0');  // 현재 횡행 좌표
             return TcEdit(strPackage);
@@ -738,7 +739,6 @@ namespace CLTS
         public override void TcClear()
         {
             base.TcClear();
-            this.HNDL_MODE = this.OP_TP = this.SCHE_CD = this.CR_OP_INDI_ID = "";
             this.CUR_CROSS_CRD = this.CUR_FORWARD_CRD = "";
         }
     }

@@ -303,7 +303,7 @@ namespace CLTS.Tests
 			int[] seen = Screen.Run(() =>
 			{
 				Screen.Get<TextBox>("textBox1").Text = "4";
-				Screen.Get<Button>("button1").GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Screen.Get<Button>("button1"), new object[] { EventArgs.Empty });
+				Screen.Click("button1");
 				int x = Common.intDX, y = Common.intDY;
 				Screen.Call("textBox1_KeyDown", null, new KeyEventArgs(Keys.NumPad6));
 				return new[] { x, y, Common.intDX - x };
