@@ -554,7 +554,10 @@ namespace CLTS
 
         private void button2_Click(object sender, EventArgs e)
         {
-            
+            if (Sever_Msg.Text != "")
+            {
+                frmParent.PlcSs.SocketSend(Sever_Msg.Text);
+            }
         }
     }
 }

@@ -288,6 +288,9 @@ namespace CLTS.Tests
 
 				Screen.Run(() => { monitor.Controls["Sever_Msg"].Text = "HELLO YARD"; ((Button)monitor.Controls["button1"]).PerformClick(); });
 				Screen.Wait(() => { lock (Screen.Plant.YardReceived) return Screen.Plant.YardReceived.Contains("HELLO YARD"); });
+
+				Screen.Run(() => { monitor.Controls["Sever_Msg"].Text = "HELLO PLC"; ((Button)monitor.Controls["button2"]).PerformClick(); });
+				Screen.Wait(() => { lock (Screen.Plant.PlcReceived) return Screen.Plant.PlcReceived.Any(m => m.Contains("HELLO PLC")); });
 			}
 			finally
 			{
