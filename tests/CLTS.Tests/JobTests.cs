@@ -23,6 +23,7 @@ namespace CLTS.Tests
 		{
 			Screen.Open();
 			Screen.Plant.Dio = 127;
+			Screen.Wait(() => Common.intDio == 127);                // 앞 테스트의 124 로 자동 권상이 나가지 않게
 			MoveTo(0, 0);
 			Screen.Frame("YHPCS01", "L", Body.Jisi("C", "", 0, 0, "", 0, 0));   // 대기
 			Screen.Clear();
@@ -303,6 +304,7 @@ namespace CLTS.Tests
 		{
 			Job("1", UpJob, 20000, 5000, "HB020202", 40000, 10000);
 			Screen.Plant.DX = 50000;                               // 게이트웨이는 계속 다른 좌표를 보낸다
+			Screen.Wait(() => Common.intDX == 50000);
 			int[] seen = Screen.Run(() =>
 			{
 				Screen.Get<TextBox>("textBox1").Text = "4";
