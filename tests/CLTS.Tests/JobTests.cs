@@ -100,6 +100,8 @@ namespace CLTS.Tests
 			Screen.Click("btn_TAKE_UP");
 			Assert.Equal("권상작업 상태가 아닙니다. (권상실적처리 불가)", Msg("Local_Msg"));
 
+			Screen.Plant.Dio = 124;                                // 코일을 든 채 간다 (127 이면 자동 권하가 클릭보다 먼저 나갈 수 있다)
+			Screen.Wait(() => Common.intDio == 124);
 			MoveTo(39800, 10200);
 			Screen.Click("btn_TAKE_DOWN");
 			Assert.Equal("HBCR0114S0000001IND000000000000001HB020202002003980010200", Screen.SentWith("YHPCR02").Single().Substring(70, 57));
