@@ -33,6 +33,11 @@ namespace GalnoRo
 				return rtnValue;
 			}
 			catch {return "";}
+			finally
+			{
+				// The opened subkeys are closed; the hive passed in is left open.
+				for(int i=1;i<arrHive.Length;i++) if (arrHive[i] != null) arrHive[i].Close();
+			}
 		}
 
 		public static void RegistryWrite(RegistryKey RegHive, string RegPath, string KeyName, string KeyValue)
@@ -54,6 +59,8 @@ namespace GalnoRo
 			}
 			catch(System.NullReferenceException) {}
 			catch(System.UnauthorizedAccessException) {}
+			// The opened subkeys are closed; the hive passed in is left open.
+			for(int i=1;i<arrHive.Length;i++) if (arrHive[i] != null) arrHive[i].Close();
 		}
 	}
 }

@@ -3,8 +3,10 @@
  * connection every second; once connected, a second thread reads the stream and reassembles framed
  * messages in strRcvBuf. Outgoing text arrives from the HMI through EventTrans.transHmiTcp and
  * leaves through SocketSend. Frames for this crane and status texts go back through OnTransTcpHmi,
- * and traffic lines go through OnTransTcpLog. A read or write failure closes the socket, waits 100
- * ms and reconnects on the thread that failed. Common.bTcpStat mirrors whether the link is up.
+ * and traffic lines go through OnTransTcpLog. A read failure closes the socket, waits 100 ms and
+ * reconnects on the thread that failed; a write failure does the same on a new background thread,
+ * so the sender is not held. After Stop no failure reconnects. Common.bTcpStat mirrors whether
+ * the link is up.
  */
 using System;
 using System.Net;
@@ -37,6 +39,10 @@ namespace CLTS
 		/// parallel connection.
 		/// </summary>
 		private bool m_Connecting;
+		/// <summary>
+		/// Set by Stop and cleared by Start; while set, SocketConn does not reconnect.
+		/// </summary>
+		private bool m_Stopped;
 		private TcpClient m_Tcpc;
 		private NetworkStream m_Stream;
 
@@ -83,6 +89,7 @@ namespace CLTS
                     return false;
                 }
 
+                m_Stopped = false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
                 // The connect loop runs on a background thread, so Start returns at once and this
@@ -104,11 +111,13 @@ namespace CLTS
 
 
 		/// <summary>
-		/// Closes the stream before the client, then aborts the connect thread; the return value
-		/// reports only whether Start had run.
+		/// Closes the stream before the client, then aborts the connect thread; the receive thread
+		/// that fails on the closed stream does not reconnect, and a later Start runs again. The
+		/// return value reports only whether Start had run.
 		/// </summary>
 		public bool Stop()
 		{
+			m_Stopped = true;
 			if(m_Stream!=null)
 			{
 				m_Stream.Close();
@@ -122,6 +131,7 @@ namespace CLTS
 			if(m_Th!=null)
 			{
                 m_Th.Abort();
+                m_Connecting = false;    // the aborted connect loop cannot clear it itself
                 m_Th = null;
 			}
 
@@ -129,6 +139,7 @@ namespace CLTS
 			{
 				return false;
 			}
+			m_isRunning = false;
 			return true;
 		}
 
@@ -169,16 +180,21 @@ namespace CLTS
         }
 		/// <summary>
 		/// Tries every 1000 ms until it connects, so the calling thread is held here until the
-		/// server answers. On success it starts a fresh receive thread and leaves the loop.
+		/// server answers. On success it starts a fresh receive thread and leaves the loop. The
+		/// check and the setting of m_Connecting are one step, so two failing threads cannot both
+		/// enter; after Stop it returns at once.
 		/// </summary>
 		public void SocketConn()
 		{
-			if(m_Connecting)
+			lock(this)
 			{
-				return;
+				if(m_Connecting || m_Stopped)
+				{
+					return;
+				}
+				m_Connecting = true;
 			}
-			m_Connecting = true;	
-			while(true)
+			while(!m_Stopped)
 			{
 				try
 				{
@@ -207,6 +223,7 @@ namespace CLTS
                     log.LogErrorWrite(SocketClient.TASK, strLogMsg);
 					HmiSend(strLogMsg);
                     Common.bTcpStat = false;
+					if(m_Tcpc!=null) m_Tcpc.Close();	// the failed client is closed before a new one is made
 					Thread.Sleep(1000);
 				}
 			}	
@@ -273,11 +290,12 @@ namespace CLTS
                     log.LogErrorWrite(SocketClient.TASK, strLogMsg);
 					HmiSend(strLogMsg);
 
-					// After a write error the socket is closed and reconnected on the caller's
-					// thread, then false is returned; the message is not sent again.
+					// After a write error the socket is closed and reconnected on a background
+					// thread, so the caller is not held, then false is returned; the message is
+					// not sent again.
 					SocketClose();
 					Thread.Sleep(CONSTRCVSIZE);
-					SocketConn();
+					new Thread(new ThreadStart(SocketConn)){IsBackground = true}.Start();
                 }
 			}    
 			return false;
@@ -375,12 +393,12 @@ namespace CLTS
 
             try
             {
-				// A read shorter than requested discards all buffered text and returns to waiting
-				// for a 30-byte header.
+				// A read shorter than requested is kept in the buffer and the next read asks for
+				// the rest, as TCP may hand a frame over in pieces.
 				if(intReadSize < intRcvSize)
 				{
-                    strRcvBuf = "";
-                    intRcvSize = 30;
+                    strRcvBuf += strRcvMsg;
+                    intRcvSize -= intReadSize;
 					return;
 				}
 
@@ -389,7 +407,8 @@ namespace CLTS
 				message = Encoding.Default.GetBytes(strRcvBuf);
 
 				// The earlier of the two headers marks the frame start and any text before it is
-				// skipped; if neither header is found the buffer is cleared.
+				// dropped, so character and byte positions agree from there on; if neither header
+				// is found the buffer is cleared.
 				int intIdx1 = strRcvBuf.IndexOf(HEADER1, 0);
 				int intIdx2 = strRcvBuf.IndexOf(HEADER2, 0);
 				if(intIdx1>=0 && intIdx2>=0)
@@ -417,15 +436,17 @@ namespace CLTS
 					intRcvSize = 30;
 					return;
 				}
+				strRcvBuf = strRcvBuf.Substring(intOffset);
+				message = Encoding.Default.GetBytes(strRcvBuf);
+				intOffset = 0;
 	
 				intBeforeSize =  message.Length -intOffset;
 					
-				// Fewer than 30 characters from the frame start cannot hold the length field, so
-				// the buffer is dropped rather than kept.
+				// Fewer than 30 characters from the frame start cannot hold the length field yet,
+				// so the buffer is kept and the next read asks for the rest of the header.
 				if(intBeforeSize<30)		//Header 보다 받은 데이타가 적으면
 				{
-                    strRcvBuf = "";
-                    intRcvSize = 30;
+                    intRcvSize = 30 - intBeforeSize;
 					return;
 				}
 

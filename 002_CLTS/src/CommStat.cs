@@ -332,9 +332,15 @@ namespace CLTS
 
         private void CommStat_FormClosed(object sender, FormClosedEventArgs e)
         {
-            // Stops capture, so messages that arrive after closing are not written to the disposed
-            // list boxes through the capture handlers.
+            // Stops capture and detaches the handlers, so messages that arrive after closing are
+            // not written to the disposed list boxes and the closed form is not kept alive.
             this.timer1.Enabled = false;
+            EventTrans.transTcpHmi          -= new TransEventHandler(TcpRecv);
+            EventTrans.transDxLog           -= new TransEventHandler(DxRecv);
+            EventTrans.transDyLog           -= new TransEventHandler(DyRecv);
+            EventTrans.transDzLog           -= new TransEventHandler(DzRecv);
+            EventTrans.transPlcHmi          -= new TransEventHandler(PlcRecv);
+            EventTrans.transPlcCDHmi        -= new TransEventHandler(PlcCDRecv);
         }
 
         private void timer1_Tick(object sender, EventArgs e)

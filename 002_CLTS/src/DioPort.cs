@@ -20,6 +20,7 @@ namespace CLTS
         private Thread        m_Th = null;              // Thread
         private bool          m_isRunning   = false;    // Main Loop 실행중
         private bool          m_Connecting  = false;    // GW 접속 상태
+        private bool          m_Stopped     = false;    // Stop 후에는 다시 접속하지 않는다 (Start 가 푼다)
         public TcpClient      m_Tcpc = null;            // TCP/IP Client
         private NetworkStream m_Stream = null;          // TCP(UDP) Stream  m_server.m_Tcpc.GetStream()
 
@@ -75,6 +76,7 @@ namespace CLTS
                 }
 
             // 통신 Stream 설정
+                this.m_Stopped = false;
 
                 this.m_ServerIP = IPAddr;
                 this.m_ServerPort   = PortNo;
@@ -104,6 +106,7 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public bool Stop()
         {
+            this.m_Stopped = true;
             if (this.socket != null)
             {
                 this.socket.Close();
@@ -127,6 +130,7 @@ namespace CLTS
             if (this.m_Th != null)
             {
                 this.m_Th.Abort();
+                this.m_Connecting = false;    // 멈춘 접속 스레드가 풀지 못한 표시를 푼다
                 this.m_Th = null;
             }
 
@@ -134,6 +138,7 @@ namespace CLTS
             {
                 return(false);
             }
+            this.m_isRunning = false;
             return(true);
         }
         
@@ -147,7 +152,7 @@ namespace CLTS
         {
             try
             {
-                if (socket.Connected)
+                if (socket != null)     // 오류 뒤에는 Connected 가 이미 false 라도 닫는다
                 {
                     socket.Close();
                 }
@@ -190,14 +195,17 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public void SocketConn()
         {
-            if(m_Connecting)
+            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
             {
-                return;
+                if(m_Connecting || m_Stopped)
+                {
+                    return;
+                }
+
+                m_Connecting = true;
             }
 
-            m_Connecting = true;
-
-            while (true)
+            while (!m_Stopped)
             {
                 try
                 {
@@ -226,6 +234,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + Exp.Message + "]";
                     log.LogErrorWrite(TASK,strLogMsg);
                     Common.bDioStat = false;
+                    socket.Close();     // 실패한 소켓은 닫는다
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -252,7 +261,7 @@ namespace CLTS
             byte[] sndBytes = new byte[intSndMsgSize];
             sndBytes.Initialize();
 
-            if(socket.Connected)
+            if(socket != null && socket.Connected)     // 첫 접속 전에는 보내지 않는다
             {
                 sndBytes = Encoding.Default.GetBytes(sndMsg);
 				
@@ -270,7 +279,7 @@ namespace CLTS
                     HmiSend(strLogMsg);
                     this.SocketClose();
                     Thread.Sleep(CONSTRCVSIZE);
-                    this.SocketConn();
+                    new Thread(new ThreadStart(this.SocketConn)) { IsBackground = true }.Start();     // 보낸 쪽을 붙잡지 않게 재접속은 따로
                 }
             }
 			
@@ -294,6 +303,8 @@ namespace CLTS
                     {
 
                         bytes = socket.Receive(temp, 1, SocketFlags.None);
+                        if (bytes == 0)     // 상대가 접속을 끊었다
+                            throw new SocketException((int)SocketError.ConnectionReset);
                         Buffer.BlockCopy(temp, 0, recvBytes, recvSumByte, bytes);
 
                         if (Convert.ToChar(recvBytes[recvSumByte]) == '!')
@@ -342,6 +353,9 @@ namespace CLTS
             {
                 strLogMsg = "Dio수신 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK,strLogMsg);
+                this.SocketClose();     // 수신 스레드가 끝나므로 다시 접속한다
+                Thread.Sleep(CONSTRCVSIZE);
+                this.SocketConn();
             }
         }
 //------------------------------------------------------

@@ -26,6 +26,7 @@ namespace CLTS
         private bool m_isRunning;							// 통신 스레드 실행 여부	
 
 		private bool m_Connecting;		// 연결 상태
+		private bool m_Stopped;			// Stop 후에는 다시 접속하지 않는다 (Start 가 푼다)
 
 		public TcpClient	m_Tcpc		= null;
 
@@ -69,6 +70,7 @@ namespace CLTS
 				if(m_isRunning)
 					return false;
 
+				m_Stopped    = false;
 				m_ServerIP   = IPAddr;
 				m_ServerPort = PortNo;
 				
@@ -88,6 +90,7 @@ namespace CLTS
 
 		public bool Stop()
 		{
+			m_Stopped = true;
 			if(socket != null) socket.Close();
 			if(m_Stream != null)
 			{
@@ -104,12 +107,14 @@ namespace CLTS
 			if(m_Th != null)
 			{
 				m_Th.Abort();
+				m_Connecting = false;	// 멈춘 접속 스레드가 풀지 못한 표시를 푼다
 				m_Th = null;
 			}
 
 			if(!m_isRunning)
 				return false;
 
+			m_isRunning = false;
 			return true;
 		}
 
@@ -118,7 +123,7 @@ namespace CLTS
 		{
 			try
 			{
-				if(socket.Connected)
+				if(socket != null)		// 오류 뒤에는 Connected 가 이미 false 라도 닫는다
 				{
 					socket.Close();
 				}				
@@ -164,10 +169,13 @@ namespace CLTS
 		/// </summary>
 		public void SocketConn()
 		{
-			if(m_Connecting) return;
-			m_Connecting = true;
+			lock(this)		// 두 스레드가 함께 실패해도 한 스레드만 접속한다
+			{
+				if(m_Connecting || m_Stopped) return;
+				m_Connecting = true;
+			}
 			
-			while(true)
+			while(!m_Stopped)
 			{
 				try    // 접속처리
 				{
@@ -193,6 +201,7 @@ namespace CLTS
 					log.LogErrorWrite(TASK, strLogMsg);
 
 					Common.bDxStat = false;
+					socket.Close();		// 실패한 소켓은 닫는다
 					Thread.Sleep(1000);	// 1초동안 쉰다
 					continue;
 				}
@@ -297,6 +306,9 @@ namespace CLTS
 			{
 				strLogMsg = "Dx수신 Exception Message[" + exp.Message.ToString() + "] StackTrace[" + exp.StackTrace.ToString() + "]";
 				log.LogErrorWrite(TASK, strLogMsg);
+				SocketClose();		// 수신 스레드가 끝나므로 다시 접속한다
+				Thread.Sleep(CONSTRCVSIZE);
+				SocketConn();
 			}
 		}
 

@@ -19,6 +19,7 @@ namespace CLTS
         private Thread        m_Th = null;              // Thread
         private bool          m_isRunning   = false;    // Main Loop 실행중
         private bool          m_Connecting  = false;    // GW 접속 상태
+        private bool          m_Stopped     = false;    // Stop 후에는 다시 접속하지 않는다 (Start 가 푼다)
         public TcpClient      m_Tcpc = null;            // TCP/IP Client
         private NetworkStream m_Stream = null;          // TCP(UDP) Stream  m_server.m_Tcpc.GetStream()
 
@@ -70,6 +71,7 @@ namespace CLTS
                     return(false);
                 }
 
+                this.m_Stopped = false;
                 this.m_ServerIP = IPAddr;
                 this.m_ServerPort   = PortNo;
 
@@ -98,6 +100,7 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public bool Stop()
         {
+            this.m_Stopped = true;
             if(this.socket != null)
             {
                 this.socket.Close();
@@ -121,6 +124,7 @@ namespace CLTS
             if (this.m_Th != null)
             {
                 this.m_Th.Abort();
+                this.m_Connecting = false;    // 멈춘 접속 스레드가 풀지 못한 표시를 푼다
                 this.m_Th = null;
             }
 
@@ -130,6 +134,7 @@ namespace CLTS
                 return(false);
             }
 
+            this.m_isRunning = false;
             return(true);
         }
 
@@ -144,7 +149,7 @@ namespace CLTS
         {
             try
             {
-                if(socket.Connected)
+                if(socket != null)      // 오류 뒤에는 Connected 가 이미 false 라도 닫는다
                 {
                     socket.Close();
                 }
@@ -187,14 +192,17 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public void SocketConn()
         {
-            if(m_Connecting)
+            lock (this)     // 두 스레드가 함께 실패해도 한 스레드만 접속한다
             {
-                return;
+                if(m_Connecting || m_Stopped)
+                {
+                    return;
+                }
+
+                m_Connecting = true;
             }
 
-            m_Connecting = true;
-
-            while (true)
+            while (!m_Stopped)
             {
                 try
                 {
@@ -223,6 +231,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + Exp.Message + "]";
                     log.LogErrorWrite(TASK,strLogMsg);
                     Common.bDyStat = false;
+                    socket.Close();     // 실패한 소켓은 닫는다
                     Thread.Sleep(1000);
                     continue;
                 }
@@ -258,6 +267,8 @@ namespace CLTS
                     {
 
                         bytes = socket.Receive(temp, 1, SocketFlags.None);
+                        if (bytes == 0)     // 상대가 접속을 끊었다
+                            throw new SocketException((int)SocketError.ConnectionReset);
                         Buffer.BlockCopy(temp, 0, recvBytes, recvSumByte, bytes);
 
                         if (Convert.ToChar(recvBytes[recvSumByte]) == '\n')
@@ -325,6 +336,9 @@ namespace CLTS
                 strLogMsg = "Dy수신 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.HmiSend(strLogMsg);
+                this.SocketClose();     // 수신 스레드가 끝나므로 다시 접속한다
+                Thread.Sleep(CONSTRCVSIZE);
+                this.SocketConn();
             }
         }
 

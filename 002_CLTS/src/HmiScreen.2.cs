@@ -280,6 +280,12 @@ namespace CLTS
           GzSs.SocketClose();
         }
 
+        //DIO 소켓 CLOSE
+        if (Common.bDioStat == true)
+        {
+          GDioSs.SocketClose();
+        }
+
         //무선 서버 접속상태 변수값 체크
         if (Common.bSbPlcStat == true)
         {
@@ -468,7 +474,7 @@ namespace CLTS
             CopyToStructure(args.TransByte, tcInfo);
             info.TcClear();
             info.TcEdit(tcInfo);
-            if (info.strRESULT_CD != "0000")
+            if (info.strRESULT_CD != "0000" && info.strRESULT_CLS != "J")   // 지시 강제 취소는 9999 로 온다
             {
               msgSet(info.strMSG, "S");
               return;
@@ -986,6 +992,7 @@ namespace CLTS
             initIn.btnMach_name[9] = initIn.IL_EQP_CD[i_num]; 
             break;
           default:
+            strName = "";     // 앞 설비의 이름이 남지 않게
             break;
         }
 

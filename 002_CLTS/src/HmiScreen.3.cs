@@ -444,6 +444,7 @@ namespace CLTS
                         MessageBox.Show("권하실적에러");
                         strLogMsg = "권하실적()메서드 Exception Message[" + ex.Message.ToString() + "] ";
                         log.LogErrorWrite(TASK, strLogMsg);
+                        return;
                     }
 
                     Set_LogicAddress_Color(); //# 인터락 제어 버튼 색상 재계산
@@ -593,6 +594,7 @@ namespace CLTS
                             MessageBox.Show("강제권하실적에러");
                             strLogMsg = "강제권하실적()메서드 Exception Message[" + ex.Message.ToString() + "] ";
                             log.LogErrorWrite(TASK, strLogMsg);
+                            return;
                         }
 
                         Set_LogicAddress_Color(); //# 인터락 제어 버튼 색상 재계산

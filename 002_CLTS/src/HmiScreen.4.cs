@@ -338,11 +338,12 @@ namespace CLTS
             if (jisi.strSCHE_CD == "") SndSchJisi.SCHE_CD = "        ";
 			else SndSchJisi.SCHE_CD = jisi.strSCHE_CD;
 
-            if (jisi.strSCHE_CD == "") SndSchJisi.CR_OP_INDI_ID = "                  ";
+            if (jisi.strCR_OP_INDI_ID == "") SndSchJisi.CR_OP_INDI_ID = "                  ";
 			else SndSchJisi.CR_OP_INDI_ID = jisi.strCR_OP_INDI_ID; 
 
             System.Windows.Forms.Form frmRequestSch = new RequestSch(this);
             frmRequestSch.ShowDialog();
+            frmRequestSch.Dispose();
 			
             if (RequestSch.strSCH_FLAG == " ") return false;
 
@@ -742,12 +743,10 @@ namespace CLTS
 
 	                    if (Common.intDio == 124 && initIn.CR_UP_DN_MODE == "A")
 	                    {
-			                if(m_sReqGbn != 'U')
+			                if(m_sReqGbn == 'U')    // 요청 중이 아니어도 아래 표시는 계속한다
 			                {
-							   	return;
+							   	KeyEdit("0", true);
 			                }
-
-							KeyEdit("0", true);
 	                    }
 					}                    
 
@@ -796,12 +795,10 @@ namespace CLTS
 
 	                    if (Common.intDio == 127 && initIn.CR_UP_DN_MODE == "A")
 	                    {
-							if(m_sReqGbn != 'D')
+							if(m_sReqGbn == 'D')    // 요청 중이 아니어도 아래 표시는 계속한다
 							{
-							   return;
+							   KeyEdit("1", true);
 							}
-
-						    KeyEdit("1", true);
 	                    }
 					}
 					

@@ -689,6 +689,7 @@ namespace CLTS
                 }
                 else if (Common.strJobState == "down")
                 {
+                    this.lbl_NOW_JOB_UP.BackColor = Color.White;
                     this.lbl_NOW_JOB_DOWN.BackColor = Color.Yellow;
                 }
                 else

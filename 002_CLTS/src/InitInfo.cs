@@ -118,6 +118,7 @@ namespace CLTS
             catch
             {
                 MessageBox.Show("컴퓨터 IP가 등록되 있지 않습니다");
+                state = false;
                 return state;
             }
             #endregion
@@ -192,6 +193,7 @@ namespace CLTS
                 if (CR_NAME.Length == 0) // 데이터가 없는 경우
                 {
                     state = false;
+                    con.Close();
                     MessageBox.Show("TB_CLTS에 초기정보가 없습니다.");
                     return state;
                 }
@@ -330,6 +332,7 @@ namespace CLTS
             {
                 strErrMsg = ex.ToString();
                 state = false;
+                con.Close();
                 MessageBox.Show("서버 db 접속 실패");
                 MessageBox.Show(strErrMsg);
             }

@@ -461,7 +461,7 @@ namespace CLTS
             else
             {
                 
-                intXpos = GetXLocation(Common.strCabinDir, intScreenXMax, (10000 - intCurX) / intScreenXMax, 20000 / intScreenXMax);
+                intXpos = GetXLocation(Common.strCabinDir, intScreenXMax, 10000 - intCurX, 20000);
                 lblCrHor.Size = new System.Drawing.Size(panel.Width, 5);
                 lblCrVer.Size = new System.Drawing.Size(5, panel.Height);
             }

@@ -21,6 +21,7 @@ namespace CLTS
         private Thread m_Th;
         private bool m_isRunning = false;
         private bool m_Connecting = false;
+        private bool m_Stopped = false;     // Stop 후에는 다시 접속하지 않는다 (Start 가 푼다)
         private TcpClient m_Tcpc;
         private NetworkStream m_Stream;
 
@@ -73,6 +74,7 @@ namespace CLTS
                     return false;
                 }
 
+                m_Stopped = false;
                 m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
                 m_Th = new Thread(new ThreadStart(SocketConn));
@@ -96,6 +98,7 @@ namespace CLTS
         #region  Stop()  쓰레드 정지
         public bool Stop()
         {
+            m_Stopped = true;
             if (m_Stream != null)
             {
                 m_Stream.Close();
@@ -111,6 +114,7 @@ namespace CLTS
             if (m_Th != null)
             {
                 m_Th.Abort();
+                m_Connecting = false;    // 멈춘 접속 스레드가 풀지 못한 표시를 푼다
                 m_Th = null;
             }
 
@@ -118,6 +122,7 @@ namespace CLTS
             {
                 return false;
             }
+            m_isRunning = false;
             return true;
         } 
         #endregion
@@ -165,10 +170,13 @@ namespace CLTS
         #region  SocketConn() - Socket open
         public void SocketConn()
         {
-            if (m_Connecting) return;
-            m_Connecting = true;
+            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
+            {
+                if (m_Connecting || m_Stopped) return;
+                m_Connecting = true;
+            }
 
-            while (true)
+            while (!m_Stopped)
             {
                 try
                 {
@@ -199,6 +207,7 @@ namespace CLTS
                     log.LogErrorWrite(TASK, strLogMsg);
 
                     Common.bCDPlcStat = false;
+                    if (m_Tcpc != null) m_Tcpc.Close();     // 실패한 소켓은 닫는다
 
                     Thread.Sleep(1000);
                 }
@@ -253,7 +262,7 @@ namespace CLTS
 
                 SocketClose();
                 Thread.Sleep(CONSTRCVSIZE);
-                SocketConn();
+                new Thread(SocketConn) { IsBackground = true }.Start();     // 보낸 쪽을 붙잡지 않게 재접속은 따로
             }
 
             return false;
@@ -399,6 +408,11 @@ namespace CLTS
                     return;
                 }
 
+                // 헤더 앞의 글은 버린다: 글자 위치와 바이트 위치가 같은 곳을 가리키게
+                strRcvBuf = strRcvBuf.Substring(intHeadIndex);
+                byRcvMsg = System.Text.Encoding.Default.GetBytes(strRcvBuf);
+                intHeadIndex = 0;
+
                 // 헤더만 있는 버퍼 사이즈
                 intBufLength = byRcvMsg.Length - intHeadIndex;
                 if (intBufLength < 24)
@@ -414,7 +428,8 @@ namespace CLTS
                     // 완료 Msg
                     // 해더부터 개수까지 읽어서
                     strRcvEdit = System.Text.Encoding.Default.GetString(byRcvMsg, intHeadIndex, intReadBufLength);
-                    strRcvEdit = strRcvEdit.Substring(strRcvEdit.IndexOf(HEADER1), strRcvEdit.IndexOf(HEADER1) + 12);
+                    // 조각은 헤더(HEADER1 또는 HEADER2)에서 시작한다: 헤더부터 12자
+                    strRcvEdit = strRcvEdit.Substring(0, 12);
 
                     byReadBuf = System.Text.Encoding.Default.GetBytes(strRcvEdit);
 
@@ -423,7 +438,8 @@ namespace CLTS
                     log.LogPlcCDStatWrite(TASK, strLogMsg + log.PlcCDMsgCode(strRcvEdit.Substring(5,7)));
 
                     HmiSend(strRcvEdit, byReadBuf);
-                    strRcvBuf = "";
+                    // 같이 받은 다음 전문의 앞부분은 남긴다
+                    strRcvBuf = System.Text.Encoding.Default.GetString(byRcvMsg, intReadBufLength, byRcvMsg.Length - intReadBufLength);
                     intRcvSize = 24;
                 }
                 else

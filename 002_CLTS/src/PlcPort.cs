@@ -25,6 +25,7 @@ namespace CLTS
         private System.Threading.Thread m_Th = null;
         private bool                    m_isRunning = false;
         private bool                    m_Connecting = false;
+        private bool                    m_Stopped = false;    // Stop 후에는 다시 접속하지 않는다 (Start 가 푼다)
         private System.Net.Sockets.TcpClient m_Tcpc = null;
         private System.Net.Sockets.NetworkStream m_Stream = null;
         private string m_ServerIP;
@@ -60,6 +61,7 @@ namespace CLTS
 					return false;
 				}
 
+				m_Stopped = false;
 				m_ServerIP = IPAddr;
                 m_ServerPort = PortNo;
 
@@ -82,6 +84,7 @@ namespace CLTS
         
         public bool Stop()
         {
+            m_Stopped = true;
             if( m_Stream != null )
             {                
                 m_Stream.Close();
@@ -97,6 +100,7 @@ namespace CLTS
             if( m_Th != null )
             {
                 m_Th.Abort();
+                m_Connecting = false;    // 멈춘 접속 스레드가 풀지 못한 표시를 푼다
                 m_Th = null;
             }
 
@@ -105,6 +109,7 @@ namespace CLTS
                 return false;
             }
 
+            m_isRunning = false;
             return true;
         }
 		
@@ -145,14 +150,17 @@ namespace CLTS
         
         public void SocketConn()
         {            
-            if(m_Connecting == true )
+            lock( this )    // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
             {
-                return;
+                if( m_Connecting == true || m_Stopped == true )
+                {
+                    return;
+                }
+
+                m_Connecting = true;
             }
 
-            m_Connecting = true;
-
-            while( true )
+            while( m_Stopped == false )
             {
                 try
                 {
@@ -180,6 +188,7 @@ namespace CLTS
                     strLogMsg = "IP[" + m_ServerIP + "] PORT[" + m_ServerPort + "] 서버 접속 실패 Message[" + e.Message + "]";
                     log.LogErrorWrite(TASK, strLogMsg);
                     Common.bSbPlcStat = false;
+                    if( m_Tcpc != null ) m_Tcpc.Close();    // 실패한 소켓은 닫는다
                     System.Threading.Thread.Sleep(1000);                    
                     continue;
                 }
@@ -233,7 +242,7 @@ namespace CLTS
 
                         SocketClose();
                         System.Threading.Thread.Sleep(CONSTRCVSIZE);                        
-                        SocketConn();                        
+                        new Thread( new ThreadStart( this.SocketConn ) ){ IsBackground = true }.Start();    // 보낸 쪽을 붙잡지 않게 재접속은 따로
                     }                              
             }
 
@@ -356,13 +365,17 @@ namespace CLTS
                     intRcvSize = 30;
                     return;
                 }
+
+                // 헤더 앞의 글은 버린다: 글자 위치와 바이트 위치가 같은 곳을 가리키게
+                strRcvBuf = strRcvBuf.Substring( intStartIdx );
+                bytRcvBuf = System.Text.Encoding.Default.GetBytes( strRcvBuf );
+                intStartIdx = 0;
                 
                 intTempSize = bytRcvBuf.Length - intStartIdx;
                 
-                if( intTempSize < 30 )
+                if( intTempSize < 30 )    // 나머지는 다음 수신에서 받는다
                 {
-                    strRcvBuf = "";
-                    intRcvSize = 30;
+                    intRcvSize = 30 - intTempSize;
 
                     return;
                 }

@@ -56,6 +56,17 @@ namespace CLTS.Tests
 			Screen.Wait(() => Screen.Text("lbl_CRANE_LOCATION_NOW_DX") == "33.33" && Screen.Text("lbl_CRANE_LOCATION_NOW_DZ") == "1.23");
 			Screen.Wait(() => Screen.Run(() => Screen.Get<Button>("btnGRIP_INFO").BackColor) == Color.LawnGreen);
 			Screen.Wait(() => { lock (Screen.Plant.YardReceived) return Screen.Plant.YardReceived.Any(m => m.StartsWith("YHPCR07") && m.EndsWith("HBCR01003333304444")); });
+
+			// 권상 위치 가까이(접근): 크레인 표시는 남은 거리를 따라 움직인다
+			Screen.Plant.Dio = 127;
+			Job("1", UpJob, 20000, 5000, "HB020202", 40000, 10000);
+			Func<int> left = () => Screen.Run(() => ((Label)typeof(CraneDisp).GetField("lblCrVer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Screen.Get<CraneDisp>("crDisp"))).Left);
+			MoveTo(17000, 5000);
+			Screen.Wait(() => Common.m_bApproach);
+			Thread.Sleep(500);
+			int far = left();
+			MoveTo(17100, 5000);                                 // 100 mm 더 가까이: 표시도 따라 움직인다
+			Screen.Wait(() => left() != far);
 		}
 
 		[Fact]
@@ -145,6 +156,10 @@ namespace CLTS.Tests
 			Job("1", UpJob, 20000, 5000, "HB020202", 40000, 10000);
 			Screen.Frame("YHPCS03", "L", Body.Info("J", "0000", ""));
 			Assert.Equal("up", Common.strJobState);
+			Screen.Frame("YHPCS03", "L", Body.Info("J", "9999", ""));   // 지시 강제 취소
+			Assert.Equal("wait", Common.strJobState);
+			Assert.Equal("크레인 작업정보 대기상태로 변경 되었습니다", Msg("Sever_Msg"));
+			Job("1", UpJob, 20000, 5000, "HB020202", 40000, 10000);
 			Screen.Frame("YHPCS03", "L", Body.Info("B", "0000", ""));
 			Assert.Equal("up", Common.strJobState);
 			Screen.Frame("YHPCS03", "L", Body.Info("Z", "0000", ""));
@@ -299,6 +314,12 @@ namespace CLTS.Tests
 			{
 				Screen.Run(() => monitor.Close());
 			}
+			// 닫은 모니터는 수신 이벤트에서 떨어진다
+			foreach (string evt in new[] { "transTcpHmi", "transDxLog", "transDyLog", "transDzLog", "transPlcHmi", "transPlcCDHmi" })
+			{
+				Delegate d = (Delegate)typeof(EventTrans).GetField(evt, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+				Assert.True(d == null || !d.GetInvocationList().Any(h => h.Target == monitor), evt);
+			}
 		}
 
 		[Fact]
@@ -353,6 +374,7 @@ namespace CLTS.Tests
 			finally
 			{
 				Common.bTcpStat = true;
+				Common.bDioStat = true;                               // 다른 화면이 닫은 것은 이 화면의 DIO 가 아니다
 				Screen.Forget(other);
 			}
 		}
