@@ -144,8 +144,9 @@ namespace CLTS
 		}
 
         /// <summary>
-        /// Marks the link down and clears m_Connecting, so the SocketConn call that follows each
-        /// use of this method is not skipped by its guard; it always returns true.
+        /// Marks the link down; m_Connecting is left to the connect loop that is running, so the
+        /// SocketConn call that follows each use of this method does not start a second one. It
+        /// always returns true.
         /// </summary>
         public bool SocketClose()
         {
@@ -167,7 +168,6 @@ namespace CLTS
                 HmiSend(strLogMsg);
                 Common.bTcpStat = false;
 
-				m_Connecting = false;  /////대차테스트 오류나서 추가함 ....
 				log.AlarmMsg("2005");
             }
             catch (Exception e)

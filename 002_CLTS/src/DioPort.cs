@@ -172,7 +172,6 @@ namespace CLTS
                 log.LogWrite(TASK,strLogMsg);
 
                 Common.bDioStat = false;
-                this.m_Connecting = false;
                 this.m_isRunning = false;
 
                 log.AlarmMsg("2010");
@@ -195,7 +194,7 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public void SocketConn()
         {
-            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
+            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
             {
                 if(m_Connecting || m_Stopped)
                 {

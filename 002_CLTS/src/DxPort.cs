@@ -145,7 +145,6 @@ namespace CLTS
 
 				//화면연결 상태 체크
 				Common.bDxStat = false;
-				m_Connecting  = false;
 				m_isRunning   = false;
 				log.AlarmMsg("2010");			// DX 통신이 비정상 입니다.
 			}
@@ -169,7 +168,7 @@ namespace CLTS
 		/// </summary>
 		public void SocketConn()
 		{
-			lock(this)		// 두 스레드가 함께 실패해도 한 스레드만 접속한다
+			lock(this)		// 두 스레드가 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
 			{
 				if(m_Connecting || m_Stopped) return;
 				m_Connecting = true;

@@ -169,7 +169,6 @@ namespace CLTS
                 log.LogWrite(TASK,strLogMsg);
 
                 Common.bDyStat = false;
-                this.m_Connecting = false;
                 this.m_isRunning = false;
                 
                 log.AlarmMsg("2010");
@@ -192,7 +191,7 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public void SocketConn()
         {
-            lock (this)     // 두 스레드가 함께 실패해도 한 스레드만 접속한다
+            lock (this)     // 두 스레드가 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
             {
                 if(m_Connecting || m_Stopped)
                 {

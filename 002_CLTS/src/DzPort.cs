@@ -99,7 +99,6 @@ namespace CLTS
                 log.LogWrite(TASK,strLogMsg);
 
                 Common.bDzStat = false;
-                this.m_Connecting = false;
                 this.m_isRunning = false;
 
                 log.AlarmMsg("2010");
@@ -118,11 +117,14 @@ namespace CLTS
         //----------------------------------------------------------------------------------------
         public void SocketConn()
         {
-            if (m_Connecting)
+            lock (this)     // 두 스레드가 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
             {
-                return;
+                if (m_Connecting)
+                {
+                    return;
+                }
+                m_Connecting = true;
             }
-            m_Connecting = true;
 
             while (true)
             {
@@ -178,7 +180,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.SocketClose();
                 Thread.Sleep(CONSTRCVSIZE);
-                this.SocketConn();
+                new Thread(new ThreadStart(this.SocketConn)) { IsBackground = true }.Start();     // 보낸 쪽을 붙잡지 않게 재접속은 따로
             }
             return false;
         }

@@ -150,7 +150,6 @@ namespace CLTS
                 log.LogWrite(TASK, strLogMsg);
 
                 Common.bCDPlcStat = false;
-                m_Connecting = false;
 
                 log.AlarmMsg("2005");
 
@@ -170,7 +169,7 @@ namespace CLTS
         #region  SocketConn() - Socket open
         public void SocketConn()
         {
-            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
+            lock (this)     // 송신과 수신이 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
             {
                 if (m_Connecting || m_Stopped) return;
                 m_Connecting = true;

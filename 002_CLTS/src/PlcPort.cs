@@ -135,7 +135,6 @@ namespace CLTS
                 strLogMsg = "PLC 소켓 종료!!";
                 log.LogWrite(TASK, strLogMsg);                
                 Common.bSbPlcStat = false;
-                m_Connecting = false;
                 log.AlarmMsg("2005");
             }
             catch(Exception e)
@@ -150,7 +149,7 @@ namespace CLTS
         
         public void SocketConn()
         {            
-            lock( this )    // 송신과 수신이 함께 실패해도 한 스레드만 접속한다
+            lock( this )    // 송신과 수신이 함께 실패해도 한 스레드만 접속한다 (접속 중 표시는 접속 루프만 푼다)
             {
                 if( m_Connecting == true || m_Stopped == true )
                 {
