@@ -121,11 +121,11 @@ namespace CLTS
 
                 if (jisi.strSystem == "U") //OHC에 작업지시
                 {
-                    vs.VoiceOutPut(5);
+                    vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.CHANGE);
                 }
                 else
                 {
-                    vs.VoiceOutPut(1);
+                    vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.NEWJOB);
                 }
             }
             catch (Exception ex)
@@ -175,7 +175,7 @@ namespace CLTS
                     {
                         strWarn = string.Format("[" + stat.strIL_EQP_CD + "]  인터락 해제되었습니다");
                         SetIrState(stat.strIL_EQP_CD, stat.strLOCK_CODE);
-                        vs.VoiceOutPut(11);
+                        vs.VoiceOutPut((int)ConstDef.eSndMsg.BUGGYUNLOCK);
 
                         //# 이전 작업과 같은 구역의 크레인 인터락 상태를 계산함 이전 작업-> 설정값-구역정보
                         if (BeforeDnJob.Substring(0, 6) == stat.strIL_EQP_CD.Substring(0, 6) || BeforeDnJob.Substring(2, 4) == stat.strIL_EQP_CD.Substring(2, 4))

@@ -353,7 +353,7 @@ namespace CLTS
               DataClear();
               msgSet("요청(수신)받은 작업이 취소 되었습니다", "S");
               ClearVarList();
-              vs.VoiceOutPut(4);
+              vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.CANCLE);
             }
             else
             {
@@ -499,7 +499,7 @@ namespace CLTS
 
                         ClearVarList();
                         intResultDx = Common.intDX;
-                        vs.VoiceOutPut(2);
+                        vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.UPOK);
                         int down_zone_index = SeekMachineZone(jisi.strDOWN_LOAD_LOC);
                         if (down_zone_index != -1)
                         {
@@ -525,7 +525,7 @@ namespace CLTS
                         BeforeDnJob = jisi.strDOWN_LOAD_LOC;
                         if (BeforeDnJob == "") BeforeDnJob = "      ";
                         intResultDx = Common.intDX;
-                        vs.VoiceOutPut(3);
+                        vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.DOWNOK);
                       }
                     break;
 
@@ -545,7 +545,7 @@ namespace CLTS
 
                         ClearVarList();
                         intResultDx = Common.intDX;
-                        vs.VoiceOutPut(3);
+                        vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.DOWNOK);
                        }
                     break;
 

@@ -202,7 +202,7 @@ namespace CLTS
                         Common.strPlcCD1 = "0";
                         if (intAlramCount == 0)
                         {
-                            vs.VoiceOutPut(12);
+                            vs.VoiceOutPut((int)ConstDef.eSndMsg.ALARM);
                             //플렉스상차금지
                         }
                         intAlramCount++;
@@ -225,7 +225,7 @@ namespace CLTS
                     Common.strPlcCD1 = "0";
                     if (intAlramCount == 0)
                     {
-                        vs.VoiceOutPut(12);
+                        vs.VoiceOutPut((int)ConstDef.eSndMsg.ALARM);
                         //플렉스상차금지
                     }
                     intAlramCount++;
@@ -362,7 +362,7 @@ namespace CLTS
                     Common.intDZ = jisi.intDOWN_HEIT;
                     return;
                 case "5":
-                    vs.VoiceOutPut(1);
+                    vs.VoiceOutPut((int)ConstDef.eSndWorkMsg.NEWJOB);
                     return;
                 case "9":
                     frm = new RequestSch(this);

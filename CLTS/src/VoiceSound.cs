@@ -41,7 +41,7 @@ namespace CLTS
         string sample3 = (Application.StartupPath + "\\snd\\sample3.wav");
 
         /// <summary>
-        /// Holds the winmm flag values; VoiceOutPut writes the same numbers as literals.
+        /// Holds the winmm flag values that VoiceOutPut passes to PlaySound.
         /// </summary>
         public enum SND
         {
@@ -65,54 +65,53 @@ namespace CLTS
             // Every call passes SND_FILENAME, SND_NOWAIT and SND_ASYNC: the name is a file path,
             // the call returns at once, and it gives up if the driver is busy. SND_NOSTOP is not
             // set, so a new prompt replaces one that is still playing.
-            int inuPlaySound;
             // Cases mix ConstDef.eSndWorkMsg and ConstDef.eSndMsg cast to int, so the two enums
             // must not share a value or the switch will not compile. A code with no case plays
             // nothing.
             switch (intWork)
             {
                 case (int)ConstDef.eSndWorkMsg.NEWJOB:
-                    inuPlaySound = PlaySound(strNewJob, 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strNewJob, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.UPOK:
-                    inuPlaySound = PlaySound(strUpOk, 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strUpOk, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.DOWNOK:
-                    inuPlaySound = PlaySound(strDownOk ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strDownOk, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.CANCLE:
-                    inuPlaySound = PlaySound(strCancle ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strCancle, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.CHANGE:
-                    inuPlaySound = PlaySound(strChange ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strChange, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.NOTJOB:
-                    inuPlaySound = PlaySound(strNotjob ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strNotjob, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndWorkMsg.IMPACT:
-                    inuPlaySound = PlaySound(strImpact ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strImpact, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                  case (int)ConstDef.eSndMsg.PICKUPLOCK:
-                    inuPlaySound = PlaySound(strPicLoc ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strPicLoc, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                  case (int)ConstDef.eSndMsg.PICKUPUNLOCK:
-                    inuPlaySound = PlaySound(strPicUnL , 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strPicUnL, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                  case (int)ConstDef.eSndMsg.BUGGYLOCK:
-                    inuPlaySound = PlaySound(strCarLoc ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strCarLoc, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndMsg.BUGGYUNLOCK:
-                    inuPlaySound = PlaySound(strCarUnL ,  0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strCarUnL, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndMsg.ALARM:
                     // ALARM plays IMPACT.wav, while eSndWorkMsg.IMPACT plays EQP_IMPACT.wav.
-                    inuPlaySound = PlaySound(strAlram, 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(strAlram, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndMsg.AUTO_CONNECT_ALARM:
-                    inuPlaySound = PlaySound(sample2, 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(sample2, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 case (int)ConstDef.eSndMsg.TR_END_POSITION:
-                    inuPlaySound = PlaySound(sample3, 0, 0x00020000 | 0x00002000 | 0x0001);
+                    PlaySound(sample3, 0, (int)(SND.SND_FILENAME | SND.SND_NOWAIT | SND.SND_ASYNC));
                     break;
                 default:
                     break;
