@@ -473,7 +473,7 @@ namespace CLTS
                     break;
                 case "5":
                     request.TcClear();
-                    JisiTcEdit(5);
+                    JisiTcEdit((int)enumKeyStat.REQ_JOB);
                     strRsv = request.TcEdit();
                     TcpSend(strRsv);
                     break;
@@ -674,14 +674,14 @@ namespace CLTS
             {
                 if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 설정하시겠습니까?", "I/L 설정", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), 1);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), LOCK);
                 }
             }
             else if (lblIL[Convert.ToInt32(strNo)].BackColor == System.Drawing.Color.DarkOrange)
             {
                 if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 해제하시겠습니까?", "I/L 해제", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), 2);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), UNLOCK);
                 }
             }
         }
@@ -735,13 +735,13 @@ namespace CLTS
 
             if (initIn.IL_STATUS[nIdx] == "L")  /// 픽업 I/L 설정
             {
-                OnOffTcEdit(nIdx, 2);
+                OnOffTcEdit(nIdx, UNLOCK);
                 log.EventMsg(btn_IL_Pick.Text + " 픽업 크레인 인터락 해제 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }
             else if (initIn.IL_STATUS[nIdx] == "R")  // 픽업 I/L 해제
             {
-                OnOffTcEdit(nIdx, 1);
+                OnOffTcEdit(nIdx, LOCK);
                 log.EventMsg(btn_IL_Pick.Text + " 픽업 크레인 인터락 설정 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }
@@ -801,13 +801,13 @@ namespace CLTS
             
             if (initIn.IL_STATUS[nIdx] == "L")  /// 대차 I/L 설정
             {
-                OnOffTcEdit(nIdx, 2);
+                OnOffTcEdit(nIdx, UNLOCK);
                 log.EventMsg(btn_IL_Car.Text + " 대차 인터락 해제 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }
             else if (initIn.IL_STATUS[nIdx] == "R")  // 대차 I/L 해제
             {
-                OnOffTcEdit(nIdx, 1);
+                OnOffTcEdit(nIdx, LOCK);
                 log.EventMsg(btn_IL_Car.Text + " 대차 인터락 설정 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }
@@ -845,13 +845,13 @@ namespace CLTS
 
             if (nLock == 1)  /// 해지 I/L 설정
             {
-                OnOffTcEdit(nIdx, 1);
+                OnOffTcEdit(nIdx, LOCK);
                 log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 설정 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }
             else  // 해지 I/L 해제
             {
-                OnOffTcEdit(nIdx, 2);
+                OnOffTcEdit(nIdx, UNLOCK);
                 log.EventMsg(btn_IL_Sca.Text + " 핸드스카핑장 인터락 해제 요청되었습니다");
                 msgSet(Common.EventMsg1, "L");
             }

@@ -9,10 +9,10 @@ namespace CLTS
   public partial class HmiScreen : Form
   {
     #region 클래스 변수 선언부
-    private Button[]    btnKey  = new Button[15];        //button 배열 지정   버튼 15개
-    private Button[] btnKeyIL = new Button[10];        //button 배열 지정   버튼 10개 ILCRANE   
-    private Label[]     lblJisi = new Label[54];         //label  배열 지정   지시 int 134~141  
-    private Label[] lblIL = new Label[10];               //IL crane no
+    private Button[]    btnKey  = new Button[CONSTKEYCNT];        //button 배열 지정   버튼 15개
+    private Button[] btnKeyIL = new Button[CONSTILCNT];        //button 배열 지정   버튼 10개 ILCRANE   
+    private Label[]     lblJisi = new Label[CONSTJISICNT];         //label  배열 지정   지시 int 134~141  
+    private Label[] lblIL = new Label[CONSTILCNT];               //IL crane no
 
     // 2010.06.01 위치정보
     private string oldMsg = "";                         //PREV 메세지
@@ -91,9 +91,9 @@ namespace CLTS
     private TcSndSchJisi SndSchJisi= new TcSndSchJisi();     // 스케쥴 지정
 
     public string strAlramDirection = ""; //발생 위치 정보    
-    private int[] intILBool        = new int[10];          // IL 선행 여부
-    private int[] intILSendIncount = new int[10];          // IL 선행수 투입
-    private int[] intILSendOutcount= new int[10];          // IL 선행수 출고
+    private int[] intILBool        = new int[CONSTILCNT];          // IL 선행 여부
+    private int[] intILSendIncount = new int[CONSTILCNT];          // IL 선행수 투입
+    private int[] intILSendOutcount= new int[CONSTILCNT];          // IL 선행수 출고
 
     //======================================
     // ETHERNET MASTER SET
@@ -218,7 +218,7 @@ namespace CLTS
                 
         //지시선택 화면 실행 인터럽트
         request.TcClear();
-        JisiTcEdit(5);
+        JisiTcEdit((int)enumKeyStat.REQ_JOB);
 
         TcpSend(request.TcEdit());
 
@@ -829,7 +829,7 @@ namespace CLTS
         }
 
         // IL CRANE 상태 및 기계명 표시줄 get
-        for (int i = 0; i <= 9; i++)
+        for (int i = 0; i < CONSTILCNT; i++)
         {
           if (initIn.IL_EQP_CD[i] == null)
           {
@@ -922,7 +922,7 @@ namespace CLTS
       string strName = "";        //호기명
       
       //10 번만 돌림
-      for (i_num = 0; i_num <= 9; i_num++)
+      for (i_num = 0; i_num < CONSTILCNT; i_num++)
       {
         //번호가 NULL 로 들어 왔을때 
         if (initIn.IL_EQP_CD[i_num] == null)
@@ -931,7 +931,7 @@ namespace CLTS
         }
        
         // 라인 구분  27(g_ir_gbn) 개
-        for (i_loop = 0; i_loop < 27; i_loop++)
+        for (i_loop = 0; i_loop < g_ir_gbn.Length; i_loop++)
         {
           if (initIn.IL_EQP_CD[i_num].Substring(0, 6) == g_ir_gbn[i_loop].Substring(0, 6))
           {

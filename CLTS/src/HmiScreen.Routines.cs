@@ -167,7 +167,7 @@ namespace CLTS
         public void CheckImpactZone()
         {
             string addr,dum= "";
-            int zone_check_yn=0;
+            int zone_check_yn=ZONE_OUT;
             if (Common.strJobState == "up")
             {
                 addr = jisi.strUP_LOAD_LOC;
@@ -189,11 +189,11 @@ namespace CLTS
                 if ((Common.intDX > Convert.ToInt32(initIn.CROSS_CRD_START[zone_sq]) - Convert.ToInt32(initIn.CROSS_CRD_OFFSET[zone_sq])) && (Common.intDX < Convert.ToInt32(initIn.CROSS_CRD_END[zone_sq]) + Convert.ToInt32(initIn.CROSS_CRD_OFFSET[zone_sq])) &&
                    (Common.intDY > Convert.ToInt32(initIn.FORWARD_CRD_START[zone_sq]) - Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[zone_sq])) && (Common.intDY < Convert.ToInt32(initIn.FORWARD_CRD_END[zone_sq]) + Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[zone_sq])))
                 {
-                    zone_check_yn = 1;
+                    zone_check_yn = ZONE_IN;
                 } 
             }
 
-            if (zone_check_yn == 1)//존 위에 있을때
+            if (zone_check_yn == ZONE_IN)//존 위에 있을때
             {
                 if (addr.Substring(2, 3) == "PUP")
                 {
@@ -295,20 +295,20 @@ namespace CLTS
                 (Common.intDY > Convert.ToInt32(initIn.FORWARD_CRD_START[mach_sq]) - Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[mach_sq])) && (Common.intDY < Convert.ToInt32(initIn.FORWARD_CRD_END[mach_sq]) + Convert.ToInt32(initIn.FORWARD_CRD_OFFSET[mach_sq])))
             {
                 /////////////////////////////////////////
-                zone_check_yn = 1; //IN 수점 구역..zone 안에 들어왔음
+                zone_check_yn = ZONE_IN; //IN 수점 구역..zone 안에 들어왔음
             }
             else
             {
-                zone_check_yn = 0;  //OUT 수점 구역.
+                zone_check_yn = ZONE_OUT;  //OUT 수점 구역.
             }
 
-            if (zone_check_yn == 1)//zone 위에 있을때
+            if (zone_check_yn == ZONE_IN)//zone 위에 있을때
             {
                 if (initIn.IL_STATUS[mach_sq] != "L")
                 {
                     if (intILSendIncount[mach_sq] < 3)
                     {
-                        ir_change = OnOffTcEdit(mach_sq, 1);//ir IN
+                        ir_change = OnOffTcEdit(mach_sq, LOCK);//ir IN
                     }
 
                     if (ir_change == 1)
@@ -319,13 +319,13 @@ namespace CLTS
 
                 intILSendOutcount[mach_sq] = 0;
             }
-            else if (zone_check_yn == 0)//zone 밖에 있을때
+            else if (zone_check_yn == ZONE_OUT)//zone 밖에 있을때
             {
                 if (initIn.IL_STATUS[mach_sq] != "R")
                 {
                     if (intILSendOutcount[mach_sq] < 3)
                     {
-                        ir_change = OnOffTcEdit(mach_sq, 2);//ir out
+                        ir_change = OnOffTcEdit(mach_sq, UNLOCK);//ir out
                     }
 
                     if (ir_change == 1)
@@ -589,7 +589,7 @@ namespace CLTS
 
                 if (intDzPort != 0)
                 {
-                    DzSend("\u0002010000101C00002000001\u0003B");//height request
+                    DzSend(STX + "010000101C00002000001" + ETX + "B");//height request
                 }
                 if (intDioPort != 0)
                 {
@@ -770,7 +770,7 @@ namespace CLTS
                 addr = BeforeDnJob; 
             }
 
-            for (bb = 0; bb < 27; bb++)
+            for (bb = 0; bb < g_ir_gbn.Length; bb++)
             {
                 if ("TC" == addr.Substring(2, 2))//26
                 {
@@ -885,7 +885,7 @@ namespace CLTS
                 return -1;
             }
 
-            for (k = 0; k < 27; k++)
+            for (k = 0; k < g_ir_gbn.Length; k++)
             {
                 if (("TC" == addr.Substring(2, 2)))//26
                 {
@@ -984,7 +984,7 @@ namespace CLTS
                 return;
             }
 
-            for (i = 0; i < 27; i++)
+            for (i = 0; i < g_ir_gbn.Length; i++)
             {
                 if ("TC" == ir_no.Substring(2, 2))//26
                 {
@@ -1098,19 +1098,19 @@ namespace CLTS
             {
                 default: 
                     break;
-                case 98:
+                case (int)Keys.NumPad2:
                     keyValm = -500;
                     Common.intDY = Common.intDY + keyValm;
                     break;
-                case 100:
+                case (int)Keys.NumPad4:
                     keyValm = -500;
                     Common.intDX = Common.intDX + keyValm;
                     break;
-                case 102:
+                case (int)Keys.NumPad6:
                     keyValm = 500;
                     Common.intDX = Common.intDX + keyValm;
                     break;
-                case 104:
+                case (int)Keys.NumPad8:
                     keyValm = 500;
                     Common.intDY = Common.intDY + keyValm;
                     break;
@@ -1137,7 +1137,7 @@ namespace CLTS
                 DialogResult dialogResult = MessageBox.Show("높이값 '0'으로 리셋하겠습니까?", "높이값 초기화", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)
                 {
-                    DzSend("\u00020100030050100\u00035");
+                    DzSend(STX + "0100030050100" + ETX + "5");
                 }
             }
         }

@@ -128,7 +128,7 @@ namespace CLTS
             request.EQP_CD = strCraneNo;
             request.HNDL_MODE = Common.strMode;
 
-			if(btnNum == 2)
+			if(btnNum == (int)enumKeyStat.REQ_INIT)
 			{
                 request.OP_TP = "9";
 				log.EventMsg("1015");
@@ -250,7 +250,7 @@ namespace CLTS
             onoff.EQP_CD = strCraneNo;
             onoff.IL_EQP_CD = initIn.IL_EQP_CD[index];
             
-			if(req_gbn == 1)
+			if(req_gbn == LOCK)
 			{
 				onoff.LOCK_CODE = "L";
                 msgSet(initIn.mach_name[index] + " 인터락설정 요청하였습니다", "L");
