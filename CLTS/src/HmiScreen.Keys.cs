@@ -281,7 +281,6 @@ namespace CLTS
 
         private void Key_Click(object sender, EventArgs e)
         {
-            string strKeyName = ((Button)sender).Name.ToString();
             string strNo = ((Button)sender).Tag.ToString();
 
             if (!strNo.Trim().Equals(""))
@@ -292,7 +291,6 @@ namespace CLTS
 
         private void KeyIL_Click(object sender, EventArgs e)
         {
-            string strKeyName = ((Button)sender).Name.ToString();
             string strNo = ((Button)sender).Tag.ToString();
 
             if (!strNo.Trim().Equals(""))
@@ -635,7 +633,6 @@ namespace CLTS
         private void KeyEditIL(string strNo, bool bAutoFlag)
         {
             int nKeyNo = Convert.ToInt32(strNo);
-            string strRsv = null;
 
             if (!Common.bTcpStat)
             {
@@ -670,18 +667,18 @@ namespace CLTS
                     return;
             }
 
-            if (lblIL[Convert.ToInt32(strNo)].BackColor == System.Drawing.Color.LawnGreen)
+            if (lblIL[nKeyNo].BackColor == System.Drawing.Color.LawnGreen)
             {
-                if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 설정하시겠습니까?", "I/L 설정", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(btnKeyIL[nKeyNo].Text + " 인터락 설정하시겠습니까?", "I/L 설정", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), LOCK);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[nKeyNo]), LOCK);
                 }
             }
-            else if (lblIL[Convert.ToInt32(strNo)].BackColor == System.Drawing.Color.DarkOrange)
+            else if (lblIL[nKeyNo].BackColor == System.Drawing.Color.DarkOrange)
             {
-                if (MessageBox.Show(btnKeyIL[Convert.ToInt32(strNo)].Text + " 인터락 해제하시겠습니까?", "I/L 해제", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show(btnKeyIL[nKeyNo].Text + " 인터락 해제하시겠습니까?", "I/L 해제", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[Convert.ToInt32(strNo)]), UNLOCK);
+                    OnOffTcEdit(Array.IndexOf(initIn.IL_EQP_CD, initIn.btnMach_name[nKeyNo]), UNLOCK);
                 }
             }
         }

@@ -11,7 +11,7 @@ namespace CLTS
 		//---------------------------------------------------------------
 		private void SetLoadGrip(int dioValue)
 		{
-			switch((int)dioValue)
+			switch(dioValue)
 			{
 				case 127 :
 					this.btnGRIP_INFO.BackColor = System.Drawing.Color.Khaki ; 

@@ -197,9 +197,6 @@ namespace CLTS
         //컨트롤 변수 초기화
         Iitialize();
 
-        //리소스 매니저 실행        
-        ResourceManager resources = new ResourceManager(typeof(HmiScreen));
-
         //로케이션 DISP 생성
         targetCr = new LocationDisp(pnlCrane, imageList2);
 

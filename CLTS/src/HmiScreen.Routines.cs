@@ -166,7 +166,7 @@ namespace CLTS
         }
         public void CheckImpactZone()
         {
-            string addr,dum= "";
+            string addr;
             int zone_check_yn=ZONE_OUT;
             if (Common.strJobState == "up")
             {
@@ -249,7 +249,7 @@ namespace CLTS
         private void CheckIrYardZone()
         {
             int zone_check_yn;
-            string addr,dum;
+            string addr;
             int mach_sq;
             int ir_change = 0;
             if (Common.strJobState == "up")
@@ -268,24 +268,21 @@ namespace CLTS
             if (("PUP") == addr.Substring(2, 3))
             {
                 m_nIR_gbn = 4;//PUP
-                dum = addr;
             }
             else if ("TC" == addr.Substring(2, 2))
             {
                 m_nIR_gbn = 5;//TTL
-                dum = addr;
             }
             else if ("ABSB" == addr.Substring(0, 4))
             {
                 m_nIR_gbn = 7;
-                dum = addr;
             }
             else
             {
                 m_nIR_gbn = 6;
                 return;
             }
-            mach_sq = SeekMachineZone(dum);
+            mach_sq = SeekMachineZone(addr);
             if (mach_sq == -1)
             {
                 return;
@@ -481,20 +478,17 @@ namespace CLTS
         #region 공통 루틴
         public string DateTimeToString()
         {
-            string ret = string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
-            return ret;
+            return string.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
         }
         public string DateToString()
         {
-            string ret = string.Format("{0:yyyy}", DateTime.Now) +
+            return string.Format("{0:yyyy}", DateTime.Now) +
                         "/" + string.Format("{0:MM}", DateTime.Now) +
                         "/" + string.Format("{0:dd}", DateTime.Now);
-            return ret;
         }
         public string TimeToString()
         {
-            string ret = string.Format("{0:HH:mm:ss}", DateTime.Now);
-            return ret;
+            return string.Format("{0:HH:mm:ss}", DateTime.Now);
         }
         private void msgSet(string msg, string setPlcae)
         {
@@ -1091,28 +1085,21 @@ namespace CLTS
 
         private void textBox1_KeyDown(object sender, KeyEventArgs e)
         {
-            int keyVal;
-            int keyValm;
-            keyVal = e.KeyValue;
-            switch(keyVal)
+            switch(e.KeyValue)
             {
                 default: 
                     break;
                 case (int)Keys.NumPad2:
-                    keyValm = -500;
-                    Common.intDY = Common.intDY + keyValm;
+                    Common.intDY = Common.intDY - 500;
                     break;
                 case (int)Keys.NumPad4:
-                    keyValm = -500;
-                    Common.intDX = Common.intDX + keyValm;
+                    Common.intDX = Common.intDX - 500;
                     break;
                 case (int)Keys.NumPad6:
-                    keyValm = 500;
-                    Common.intDX = Common.intDX + keyValm;
+                    Common.intDX = Common.intDX + 500;
                     break;
                 case (int)Keys.NumPad8:
-                    keyValm = 500;
-                    Common.intDY = Common.intDY + keyValm;
+                    Common.intDY = Common.intDY + 500;
                     break;
             }
             
@@ -1144,10 +1131,9 @@ namespace CLTS
 
         private void HmiScreen_KeyPress(object sender, KeyPressEventArgs e)
         {
-            var key = e.KeyChar;
             
             
-            if (key.ToString()=="1" )
+            if (e.KeyChar.ToString() == "1")
             {
                 KeyEdit("0", false);
             }

@@ -23,7 +23,7 @@ namespace CLTS
             {
                 // DateTime.Parse follows the current culture; any failure, including null, yields
                 // false.
-                DateTime d = DateTime.Parse(strDate);
+                DateTime.Parse(strDate);
                 bRslt = true;
             }
             catch
@@ -51,7 +51,7 @@ namespace CLTS
 
                 // Lengths 16 and 19 go to Convert.ToDateTime as they are; 19 matches the
                 // yyyy-mm-dd hh:mm:ss text that the 14-character case builds.
-                switch (Convert.ToString(strRslt).Length)
+                switch (strRslt.Length)
                 {
                     case 16:
                     case 19:
@@ -89,7 +89,7 @@ namespace CLTS
                 Regex rgx = new Regex(@"^[-,+,.,0-9]");
                 if (rgx.IsMatch(Convert.ToString(strData)))
                 {
-                    double dblRslt = Convert.ToDouble(strData);
+                    Convert.ToDouble(strData);
                     bRslt = true;
                 }
             }
@@ -141,8 +141,7 @@ namespace CLTS
                     return bDefult;
                 }
 
-                bool bResult = Convert.ToBoolean(strData);
-                bRslt = bResult;
+                bRslt = Convert.ToBoolean(strData);
             }
             catch
             {
@@ -215,8 +214,7 @@ namespace CLTS
                 // unchanged; for example, "abc" with default 5 gives 5.
                 if (rgx.IsMatch(strData))
                 {
-                    double dblRslt = Convert.ToDouble(strData);
-                    dblDefault = dblRslt;
+                    dblDefault = Convert.ToDouble(strData);
                 }
             }
             catch
@@ -233,7 +231,7 @@ namespace CLTS
         /// </summary>
         public string IsNumericNull(string strData)
         {
-            string text = "";
+            string strRslt = "";
 
             try
             {
@@ -243,7 +241,7 @@ namespace CLTS
 
                     if (grx.IsMatch(strData))
                     {
-                        text = Convert.ToDouble(strData).ToString();
+                        strRslt = Convert.ToDouble(strData).ToString();
                     }
                 }
 
@@ -252,7 +250,7 @@ namespace CLTS
             {
                 
             }
-            return text;
+            return strRslt;
             
         }
 

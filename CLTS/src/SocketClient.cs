@@ -330,7 +330,7 @@ namespace CLTS
                     // and stay printable in the log and in the frame text.
                     for (int i = 0; i < rcvByte.Length; i++)
                     {
-                        if (rcvByte[i] == (Byte)0)
+                        if (rcvByte[i] == 0)
                             rcvByte[i] = 32;
                     }
 					string strRcvMsg = Encoding.Default.GetString(rcvByte, 0, intReadSize);

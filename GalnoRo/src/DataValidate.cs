@@ -118,8 +118,7 @@ namespace GalnoRo
 				// leave dblDefault unchanged, so both "abc" and "12x" return the default.
 				if(objRegExp.IsMatch(strData))
 				{
-					double dblValue = Convert.ToDouble(strData);
-					dblDefault = dblValue;
+					dblDefault = Convert.ToDouble(strData);
 				}
 			}
 			catch{}
