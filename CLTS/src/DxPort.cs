@@ -281,9 +281,9 @@ namespace CLTS
 					}
 				}
 			}
-			catch (SocketException socketception)
+			catch (SocketException se)
 			{
-				strLogMsg = "Dx수신 SocketException Message[" + socketception.Message.ToString() + "] StackTrace[" + socketception.StackTrace.ToString() + "]";
+				strLogMsg = "Dx수신 SocketException Message[" + se.Message.ToString() + "] StackTrace[" + se.StackTrace.ToString() + "]";
 				log.LogErrorWrite(TASK, strLogMsg);
 
 				SocketClose();

@@ -13,7 +13,7 @@ namespace CLTS
     public class DyPort
     {
         private const string TASK                    = "Dy";     // Dy 스레드 이름
-        private const int    CONSTRCVSIZE            = 100;       // 리드 버퍼 크기
+        private const int    CONSTRECONNWAIT         = 100;       // 재접속 대기(ms)
 
 		private Socket socket;                          //Socket    0623 121        
         private Thread        m_Th = null;              // Thread
@@ -318,7 +318,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.HmiSend(strLogMsg);
                 this.SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 this.SocketConn();
             }
             catch (System.IO.IOException Exp)
@@ -327,7 +327,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.HmiSend(strLogMsg);
                 this.SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 this.SocketConn();
             }
             catch (System.Exception Exp)
@@ -336,7 +336,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.HmiSend(strLogMsg);
                 this.SocketClose();     // 수신 스레드가 끝나므로 다시 접속한다
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 this.SocketConn();
             }
         }

@@ -12,7 +12,7 @@ namespace CLTS
     public class DzPort
     {
         private const string TASK                    = "Dz";      // Dz 스레드 이름
-        private const int    CONSTRCVSIZE            = 100;       // 재접속 대기(ms)
+        private const int    CONSTRECONNWAIT         = 100;       // 재접속 대기(ms)
         private const char   STX                     = (char)0x02;
         private const char   ETX                     = (char)0x03;
 
@@ -179,7 +179,7 @@ namespace CLTS
                 strLogMsg = "Dz송신 Exception Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 new Thread(new ThreadStart(this.SocketConn)) { IsBackground = true }.Start();     // 보낸 쪽을 붙잡지 않게 재접속은 따로
             }
             return false;
@@ -234,7 +234,7 @@ namespace CLTS
                 strLogMsg = "Dz수신 SocketException Message[" + Exp.Message.ToString() + "] StackTrace[" + Exp.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK,strLogMsg);
                 this.SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 this.SocketConn();
             }
             catch (System.Exception Exp)

@@ -749,7 +749,7 @@ namespace CLTS
         private void SetJobIrstate()
         {
             string addr;
-            int zone_check_yn;
+            int zone_sq;
             int bb, cc;
             if (Common.strJobState == "up")
             {
@@ -848,11 +848,11 @@ namespace CLTS
             }
 
 
-            zone_check_yn = SeekMachineZone(addr);
+            zone_sq = SeekMachineZone(addr);
 
-            if (zone_check_yn != -1)
+            if (zone_sq != -1)
             {
-                switch (initIn.IL_STATUS[zone_check_yn])
+                switch (initIn.IL_STATUS[zone_sq])
                 {
                     case "L":
                         lblIL[cc * 5 + bb].BackColor = Color.DarkOrange;

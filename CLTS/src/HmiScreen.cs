@@ -14,7 +14,7 @@ namespace CLTS
 {
 	public partial class HmiScreen : System.Windows.Forms.Form
 	{
-		#region ….
+		#region 멤버변수 선언
 
 		/// <summary>
 		/// Container for the form's non-visual components. It can stay null, so Dispose checks it

@@ -12,7 +12,7 @@ namespace CLTS
         #region 속 성
 
         private const string TASK = "PLC CD";
-        private const int CONSTRCVSIZE = 100;
+        private const int CONSTRECONNWAIT = 100;
 
         
         private const string HEADER1 = "YHRCD";
@@ -260,7 +260,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK, strLogMsg);
 
                 SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 new Thread(SocketConn) { IsBackground = true }.Start();     // 보낸 쪽을 붙잡지 않게 재접속은 따로
             }
 
@@ -288,7 +288,7 @@ namespace CLTS
                         TcpRecvLog(intRBytes, "".PadRight(7));
 
                         SocketClose();
-                        Thread.Sleep(CONSTRCVSIZE);
+                        Thread.Sleep(CONSTRECONNWAIT);
                         SocketConn();
 
                         return;
@@ -320,7 +320,7 @@ namespace CLTS
                             + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 SocketConn();
 
             }
@@ -331,7 +331,7 @@ namespace CLTS
                             + e.StackTrace.ToString() + "]";
                 log.LogErrorWrite(TASK, strLogMsg);
                 SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 SocketConn();
 
             }

@@ -16,7 +16,7 @@ namespace CLTS
 		
         #region [ PLC  필드 선언부 ]
         private   const string TASK  = "PLC SB";
-        private   const int CONSTRCVSIZE = 100;
+        private   const int CONSTRECONNWAIT = 100;
         private   const string HEADER1 = "YHRTC01";
         private   const string HEADER2 = "YHPCS01";
         #endregion
@@ -240,7 +240,7 @@ namespace CLTS
                         log.LogErrorWrite(TASK, strLogMsg);
 
                         SocketClose();
-                        System.Threading.Thread.Sleep(CONSTRCVSIZE);                        
+                        System.Threading.Thread.Sleep(CONSTRECONNWAIT);                        
                         new Thread( new ThreadStart( this.SocketConn ) ){ IsBackground = true }.Start();    // 보낸 쪽을 붙잡지 않게 재접속은 따로
                     }                              
             }
@@ -267,7 +267,7 @@ namespace CLTS
                         this.TcpRecvLog( intReadSize, "".PadRight(7) );
 
                         SocketClose();
-                        System.Threading.Thread.Sleep(CONSTRCVSIZE);                        
+                        System.Threading.Thread.Sleep(CONSTRECONNWAIT);                        
                         SocketConn();                        
 
                         return;            
@@ -297,7 +297,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK, strLogMsg);
     
                 SocketClose();
-                System.Threading.Thread.Sleep(CONSTRCVSIZE);                
+                System.Threading.Thread.Sleep(CONSTRECONNWAIT);                
                 SocketConn();                
             }
             catch(System.IO.IOException e)
@@ -306,7 +306,7 @@ namespace CLTS
                 log.LogErrorWrite(TASK, strLogMsg);
 
                 SocketClose();
-                System.Threading.Thread.Sleep(CONSTRCVSIZE);                
+                System.Threading.Thread.Sleep(CONSTRECONNWAIT);                
                 SocketConn();                
             }            
             catch(Exception e)

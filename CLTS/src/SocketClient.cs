@@ -24,9 +24,9 @@ namespace CLTS
 		#region 멤버변수 선언
 		private const string TASK = "TCP";
 		/// <summary>
-		/// In this class it serves only as the 100 ms pause before reconnecting.
+		/// The 100 ms pause before reconnecting.
 		/// </summary>
-		private const int CONSTRCVSIZE = 100;
+		private const int CONSTRECONNWAIT = 100;
 
         //Socket Receive Header
         private const string HEADER1 = "YHPCS";        //HMI 서버 Header
@@ -294,7 +294,7 @@ namespace CLTS
 					// thread, so the caller is not held, then false is returned; the message is
 					// not sent again.
 					SocketClose();
-					Thread.Sleep(CONSTRCVSIZE);
+					Thread.Sleep(CONSTRECONNWAIT);
 					new Thread(new ThreadStart(SocketConn)){IsBackground = true}.Start();
                 }
 			}    
@@ -322,7 +322,7 @@ namespace CLTS
                         log.LogTcpIFWrite(TASK, strLogMsg);
                         TcpRecvLog(intReadSize, "".PadRight(7) );
                         SocketClose();
-                        Thread.Sleep(CONSTRCVSIZE);
+                        Thread.Sleep(CONSTRECONNWAIT);
                         SocketConn();
                         return;
                     }
@@ -353,7 +353,7 @@ namespace CLTS
 					HmiSend(strLogMsg);
 
 				SocketClose();
-				Thread.Sleep(CONSTRCVSIZE);
+				Thread.Sleep(CONSTRECONNWAIT);
 				SocketConn();
 			}
 			catch(IOException ie)
@@ -362,7 +362,7 @@ namespace CLTS
                 log.LogErrorWrite(SocketClient.TASK, strLogMsg);
 					HmiSend(strLogMsg);
                 SocketClose();
-                Thread.Sleep(CONSTRCVSIZE);
+                Thread.Sleep(CONSTRECONNWAIT);
                 SocketConn();
 			}
 			catch(Exception e)
